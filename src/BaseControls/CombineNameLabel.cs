@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WindowsPack.BaseControls
+{
+    /// <summary>
+    /// Paints the part of Text from " (组合" onward in red, one character at a time, over a white
+    /// patch.
+    /// </summary>
+    public class CombineNameLabel : Label
+    {
+        static StringFormat format;
+        static CombineNameLabel()
+        {
+            format = new StringFormat();
+            format.Alignment = StringAlignment.Near;
+            format.LineAlignment = StringAlignment.Center;
+        }
+
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            var g = e.Graphics;
+            UtilityHelper.SetGraphicsDefaultStyle(g);
+            // n is -1 for empty text and 0 when the marker opens the text; both fall back to plain
+            // label painting.
+            var n = string.IsNullOrEmpty(Text) ? -1 : Text.IndexOf(" (组合");
+            if (n <= 0)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            var name = Text.Substring(0, n);
+            var arr = Text.Substring(n);
+            var drawing = new System.Drawing.CharacterRange[arr.Length];
+            var regions = default(Region[]);
+            var regArr = new RectangleF[arr.Length];
+
+            for (int i = 0, index = n, length = arr.Length; i < length; i++)
+            {
+                // Ranges are indexes into the whole Text, not into arr, so they start at n.
+                drawing[i] = new CharacterRange(index, 1);
+                index++;
+            }
+
+            var rect = DisplayRectangle;
+
+            // The shared static format is mutated here, so every instance's ranges are overwritten
+            // on each paint; painting stays on the UI thread.
+            format.SetMeasurableCharacterRanges(drawing);
+            //绘制文本
+            g.DrawString(Text, Font, Brushes.Black, rect, format);
+            //获取系统文本绘制的区域
+            regions = e.Graphics.MeasureCharacterRanges(Text, Font, rect, format);
+
+            var rectList = new List<RectangleF>();
+            var start = default(RectangleF);
+            var end = default(RectangleF);
+
+            // Groups character bounds by line; a change in Y closes the current white patch and
+            // starts a new one.
+            for (int i = 0; i < drawing.Length; i++)
+            {
+                var current = regions[i].GetBounds(g);
+                regArr[i] = current;
+                if(i == 0)
+                {
+                    start = current;
+                    end = current;
+                }
+                else if(current.Y != end.Y)
+                {
+                    // The width passed is end.Right, an absolute X, so the patch runs from start.X
+                    // to start.X plus end.Right.
+                    rectList.Add(new RectangleF(start.X, start.Y, end.Right, start.Height));
+                    start = current;
+                    end = current;
+                }
+                else
+                {
+                    end = current;
+                }
+            }
+
+            if(start == end)
+            {
+                rectList.Add(end);
+            }
+            else
+            {
+                // Widens the final patch by 2 on the left and adds 4 to the width to cover glyph
+                // overhang.
+                rectList.Add(new RectangleF(start.X - 2, start.Y, end.Right + 4, start.Height));
+            }
+
+            foreach (var reg in rectList)
+            {
+                g.FillRectangle(Brushes.White, reg);
+            }
+            
+            for (int i = 0; i < drawing.Length; i++)
+            {
+                var rec = regArr[i];
+                // Each red character is drawn at its measured top-left, over the white patch that
+                // hides the black text.
+                g.DrawString(Text[n + i].ToString(), Font, Brushes.Red, rec.X, rec.Y);
+            }
+        }
+    }
+}

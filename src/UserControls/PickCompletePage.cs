@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using WindowsPack.BaseControls;
+using WindowsPack.Library;
+using WindowsPack.Services.Dto;
+
+namespace WindowsPack.UserControls
+{
+    public partial class PickCompletePage : BaseUserControl
+    {
+        public bool FastLoad = false;
+        public PickCompletePage()
+        {
+            InitializeComponent();
+        }
+
+        private TableControl.TableLoader<PackCompleteRowLayout, PickList> table;
+
+        /// <summary>
+        /// Does nothing until OnLoad has built the table, so calls made earlier are dropped.
+        /// </summary>
+        public async System.Threading.Tasks.Task RefreshData(bool resetPage = false)
+        {
+            if (table != null)
+            {
+                await table.RefreshPage(resetPage);
+            }
+        }
+
+        protected override async void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            if (DesignMode)
+            {
+                return;
+            }
+            // OnLoad is async void, so the short delay lets the page finish showing before the
+            // table is built.
+            await Task.Delay(100);
+
+            table = new TableControl.TableLoader<PackCompleteRowLayout, PickList>(tblMain);
+            table.SetPager(pagingControl1);
+
+            table.FetchDataCall = async input =>
+            {
+                // 出庫日
+                var searchDate = default(string);
+                var searchNo = default(string);
+                var parentForm = this.FindForm() as PackForm;
+                if (parentForm != null)
+                {
+                    if (parentForm.btnSearch.Tag is string)
+                    {
+                        searchDate = (string)parentForm.btnSearch.Tag;
+                    }
+                    // 伝票番号
+                    if (parentForm.btnSearchNo.Tag is string)
+                    {
+                        searchNo = (string)parentForm.btnSearchNo.Tag;
+                        // The slip number is cleared once read, so it filters only this fetch;
+                        // later page changes and refreshes use the date alone.
+                        parentForm.btnSearchNo.Tag = null;
+                    }
+                }
+
+                // pageIndex takes the skip count as the server expects it, not a page number.
+                var reqParam = new
+                {
+                    pageSize = input.TakeCount,
+                    pageIndex = input.SkipCount,
+                    updatePageNo = true,
+                    search = searchDate,
+                    search2 = searchNo,
+                };
+
+                await service.Call<Services.Dto.PageResultInfo<PickList>>("SearchStockPickList", reqParam, async (data) =>
+                {
+                    table.SetPageList(data.TotalCount, data.Items);
+                }, exceptionAsResponseStatus: true);
+            };
+            // 編集ボタンと詳細表示のイベント設定
+            table.DataClick = async (name, data) =>
+            {
+                if (name == "columnModify")
+                {
+                    int packageCount;
+                    // The dialog opens with at least 1, so a slip with zero packages starts from
+                    // 1.
+                    if (CompleteForm.InputPackageNumber(Math.Max(1, data.PackageCount), out packageCount, this))
+                    {
+                        var cInput = new { Id = data.Id, PackageCount = packageCount };
+                        await service.Call<object>("ModifyStockPickPackageCount", cInput, async (data2) =>
+                        {
+                            // The row is updated only after the server call succeeds, keeping the
+                            // table and server in step.
+                            data.PackageCount = cInput.PackageCount;
+                        }, exceptionAsResponseStatus: true);
+                    }
+                }
+                else
+                {
+                    // Any click other than columnModify opens details, which needs a BaseForm host
+                    // to switch pages.
+                    var form = this.FindForm() as BaseForm;
+                    if (form != null)
+                    {
+                        var cInput = new { Id = data.Id };
+                        await service.Call<PickInfo>("GetStockPickDetail", cInput, async (data2) =>
+                        {
+                            await form.GoPage("detail", data2);
+                        }, exceptionAsResponseStatus: true);
+                    }
+                }
+            };
+            // FastLoad skips the second delay when the page should fill at once.
+            if (FastLoad == false) await Task.Delay(100);
+            await table.RefreshPage(false);
+
+        }
+    }
+}
