@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WindowsPack.Services.Dto;
@@ -25,6 +26,25 @@ namespace WindowsPack.BaseControls
         public virtual void SetData(IData data)
         {
             Data = data;
+        }
+
+        /// <summary>
+        /// A cell label as the row layouts lay them out: Microsoft YaHei 12, black, one row high.
+        /// </summary>
+        protected static T NewCell<T>(string name, string text, int width, int height, ContentAlignment align) where T : Label, new()
+        {
+            return new T
+            {
+                Anchor = AnchorStyles.None,
+                FlatStyle = FlatStyle.Flat,
+                Font = new Font("Microsoft YaHei", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134))),
+                ForeColor = Color.Black,
+                Margin = new Padding(0),
+                Name = name,
+                Size = new Size(width, height),
+                Text = text,
+                TextAlign = align
+            };
         }
 
         public virtual Control GetRowContainer()

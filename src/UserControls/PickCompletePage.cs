@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WindowsPack.BaseControls;
-using WindowsPack.Library;
 using WindowsPack.Services.Dto;
 
 namespace WindowsPack.UserControls
@@ -79,7 +78,7 @@ namespace WindowsPack.UserControls
                 await service.Call<Services.Dto.PageResultInfo<PickList>>("SearchStockPickList", reqParam, async (data) =>
                 {
                     table.SetPageList(data.TotalCount, data.Items);
-                }, exceptionAsResponseStatus: true);
+                });
             };
             // 編集ボタンと詳細表示のイベント設定
             table.DataClick = async (name, data) =>
@@ -97,7 +96,7 @@ namespace WindowsPack.UserControls
                             // The row is updated only after the server call succeeds, keeping the
                             // table and server in step.
                             data.PackageCount = cInput.PackageCount;
-                        }, exceptionAsResponseStatus: true);
+                        });
                     }
                 }
                 else
@@ -111,7 +110,7 @@ namespace WindowsPack.UserControls
                         await service.Call<PickInfo>("GetStockPickDetail", cInput, async (data2) =>
                         {
                             await form.GoPage("detail", data2);
-                        }, exceptionAsResponseStatus: true);
+                        });
                     }
                 }
             };

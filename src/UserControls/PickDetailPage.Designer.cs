@@ -29,7 +29,7 @@ namespace WindowsPack.UserControls
         private void InitializeComponent()
         {
             this.basePanel2 = new WindowsPack.BaseControls.BasePanel();
-            this.tblMain = new TableControl.TableControl();
+            this.tblMain = new TableControl();
             this.basePanel3 = new WindowsPack.BaseControls.BasePanel();
             this.lblPackUser = new WindowsPack.BaseControls.BaseLabel();
             this.lblPickUser = new WindowsPack.BaseControls.BaseLabel();
@@ -542,7 +542,7 @@ namespace WindowsPack.UserControls
         #endregion
 
         private BaseControls.BasePanel basePanel2;
-        private TableControl.TableControl tblMain;
+        private TableControl tblMain;
         private BaseControls.BasePanel basePanel3;
         private BaseControls.BaseLabel baseLabel1;
         private BaseControls.BasePanel basePanel1;

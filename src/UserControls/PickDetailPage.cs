@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using WindowsPack.BaseControls;
 using WindowsPack.Services.Dto;
-using TableControl;
-using static WindowsPack.Services.ServiceRunner;
+using static WindowsPack.UserControls.TableControl;
 using System.Threading.Tasks;
-using WindowsPack.Helps;
 using System.Drawing;
 
 namespace WindowsPack.UserControls

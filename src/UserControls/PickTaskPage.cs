@@ -1,10 +1,8 @@
-using Gma.QrCodeNet.Encoding;
 using System.Drawing.Printing;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WindowsPack.BaseControls;
-using WindowsPack.Services.ApiRequest;
 using WindowsPack.Services.Dto;
 
 namespace WindowsPack.UserControls

@@ -4,7 +4,6 @@ using WindowsPack.BaseControls;
 using System.Drawing;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using WindowsPack.ServiceGoods;
 using System.Drawing.Printing;
 
 namespace WindowsPack.UserControls

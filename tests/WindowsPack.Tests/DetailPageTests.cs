@@ -1,0 +1,139 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using WindowsPack.BaseControls;
+using WindowsPack.Services.Dto;
+using WindowsPack.UserControls;
+using Xunit;
+
+namespace WindowsPack.Tests
+{
+    /// <summary>
+    /// Jobs 7 and 8 and the item table's paging, through PackForm and PickDetailPage.
+    /// </summary>
+    public class DetailPageTests
+    {
+        static PickInfo Order(int lines)
+        {
+            return new PickInfo
+            {
+                Id = Guid.NewGuid(),
+                No = "PK-T1",
+                PackageCount = 1,
+                Items = Enumerable.Range(1, lines).Select(i => new PickInfoItem
+                {
+                    Id = Guid.NewGuid(),
+                    ProductNo = "P" + i,
+                    ProductName = "商品" + i,
+                    ProductBarcode = "690000" + i,
+                    Quantity = 2,
+                }).ToList()
+            };
+        }
+
+        static async Task<PackForm> OpenDetail(PickInfo order)
+        {
+            var form = new PackForm();
+            form.Show();
+            await form.GoPage("detail", order);
+            await Ui.Until(() => Rows(form).Any(), "item rows");
+            return form;
+        }
+
+        static PackDetailRowLayout[] Rows(Control form)
+        {
+            return Ui.Find<PackDetailRowLayout>(form).Where(r => r.Visible && r.Data != null).ToArray();
+        }
+
+        static async Task Scan(PackForm form, string code)
+        {
+            var box = Ui.Field<BaseTextBox>(form, "txtSearch");
+            box.Text = code;
+            Ui.Click(form.btnSearchNo);
+            await Ui.Until(() => box.Text == "", "scan handled");
+        }
+
+        [Fact]
+        public void ScanCountsMarksAndJumpsToTheItemsPage()
+        {
+            Ui.Run(async () =>
+            {
+                var order = Order(30);
+                var form = await OpenDetail(order);
+                var pageSize = Rows(form).Length;
+                Assert.True(pageSize < 30);
+
+                await Scan(form, "6900001");
+                Assert.Equal(1, order.Items[0].QuantityCheck);
+                Assert.False(order.Items[0].Marked);
+                Assert.Equal("1", Rows(form)[0].columnQuantityCheck.Text);
+
+                // The product number counts too; reaching the quantity marks the line.
+                await Scan(form, "P1");
+                Assert.True(order.Items[0].Marked);
+                Assert.Equal("✔", Rows(form)[0].columnMark.Text);
+
+                // An item on a later page brings its page up.
+                var last = order.Items[29];
+                await Scan(form, last.ProductBarcode);
+                await Ui.Until(() => Rows(form).Any(r => r.Data == last), "the item's page");
+                Assert.Equal("1", Rows(form).Single(r => r.Data == last).columnQuantityCheck.Text);
+
+                await Scan(form, "NOSUCHCODE");
+                Assert.True(Ui.ToastShown("未知商品条形码NOSUCHCODE"));
+            });
+        }
+
+        [Fact]
+        public void MarkCellTogglesAndOtherCellsOpenTheItem()
+        {
+            Ui.Run(async () =>
+            {
+                var order = Order(3);
+                order.Items[1].IsCombine = true;
+                order.Items[1].CombineProductName = "礼盒";
+                order.Items[1].CombineProductIndex = 1;
+                order.Items[1].CombineProductCount = 2;
+                var form = await OpenDetail(order);
+                var row = Rows(form)[1];
+                Assert.Equal("商品2 (组合:礼盒 1/2)", row.columnProductName.Text);
+
+                Ui.Click(row.columnMark);
+                await Ui.Until(() => row.columnMark.Text == "✔", "mark");
+                Assert.True(order.Items[1].Marked);
+                Assert.Equal(0, order.Items[1].QuantityCheck);
+                Ui.Click(row.columnMark);
+                await Ui.Until(() => row.columnMark.Text == "", "unmark");
+
+                PickInfoItemForm shown = null;
+                Ui.OnDialog(f => f is PickInfoItemForm, f => { shown = (PickInfoItemForm)f; f.Close(); });
+                Ui.Click(row.columnBarcode);
+                Assert.NotNull(shown);
+                Assert.Equal("6900002", Ui.Field<BaseLabel>(shown, "lblBarcode").Text);
+                Assert.NotNull(Ui.Field<PictureBox>(shown, "picCoverImage").Image);
+            });
+        }
+
+        [Fact]
+        public void PagerMovesThroughTheItems()
+        {
+            Ui.Run(async () =>
+            {
+                var order = Order(25);
+                var form = await OpenDetail(order);
+                var pager = Ui.Find<PagingControl>(form).Single(p => p.Visible);
+                var pageSize = Rows(form).Length;
+                Assert.False(pager.btnPrev.Enabled);
+                Assert.True(pager.btnNext.Enabled);
+
+                Ui.Click(pager.btnNext);
+                await Ui.Until(() => Rows(form)[0].Data == order.Items[pageSize], "second page");
+                Assert.True(pager.btnPrev.Enabled);
+
+                Ui.Click(pager.btnPrev);
+                await Ui.Until(() => Rows(form)[0].Data == order.Items[0], "first page");
+            });
+        }
+    }
+}
