@@ -10,7 +10,7 @@ namespace WindowsPack
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new PackForm());
+            Application.Run(new LoginForm());
         }
     }
 }

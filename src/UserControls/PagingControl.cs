@@ -70,8 +70,6 @@ namespace WindowsPack.UserControls
             // 
             // PagingControl
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.Controls.Add(this.btnPrev);
             this.Controls.Add(this.btnNext);

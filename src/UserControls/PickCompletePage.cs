@@ -65,14 +65,14 @@ namespace WindowsPack.UserControls
                     }
                 }
 
-                // pageIndex takes the skip count as the server expects it, not a page number.
+                // SkipCount counts items, not pages, as PageListInput and the task page send it.
                 var reqParam = new
                 {
-                    pageSize = input.TakeCount,
-                    pageIndex = input.SkipCount,
+                    TakeCount = input.TakeCount,
+                    SkipCount = input.SkipCount,
                     updatePageNo = true,
                     search = searchDate,
-                    search2 = searchNo,
+                    No = searchNo,
                 };
 
                 await service.Call<Services.Dto.PageResultInfo<PickList>>("SearchStockPickList", reqParam, async (data) =>
@@ -96,6 +96,7 @@ namespace WindowsPack.UserControls
                             // The row is updated only after the server call succeeds, keeping the
                             // table and server in step.
                             data.PackageCount = cInput.PackageCount;
+                            table.UpdateRow(data);
                         });
                     }
                 }

@@ -111,10 +111,21 @@ namespace WindowsPack.Tests
             string text = null;
             OnDialog(f => f.GetType().Name.Contains("MessageBox"), f =>
             {
-                text = string.Join(" ", Find<Label>(f).Select(l => l.Text)) + " " + f.Text;
+                text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 f.DialogResult = result;
             });
             return () => text;
+        }
+
+        /// <summary>
+        /// The detail page once it shows an order.
+        /// </summary>
+        public static async Task<UserControls.PickDetailPage> Detail(Control form)
+        {
+            await Until(() => Find<UserControls.PickDetailPage>(form).Any(p => p.Visible), "detail page");
+            var page = Find<UserControls.PickDetailPage>(form).Single();
+            await Until(() => Find<UserControls.PackDetailRowLayout>(page).Any(r => r.Visible && r.Data != null), "item rows");
+            return page;
         }
 
         public static bool ToastShown(string text)
