@@ -63,7 +63,7 @@ namespace WindowsPack
                         else { sf.Alignment = StringAlignment.Near; }
                         // A null font argument falls back to the instance font, so callers can
                         // pass null for the common case.
-                        this.g.DrawString(text, font ?? this.font, this.brush, rect, sf);
+                        PrintHelper.DrawString(this.g, text, font ?? this.font, this.brush, rect, sf);
                     }
                     if (this.DebugMode)
                     {
@@ -98,10 +98,10 @@ namespace WindowsPack
                         // The padding is added on the left and taken off twice from the width, so
                         // the text is inset on both sides while the frame keeps its full size.
                         if (textPadding > 0) {
-                            this.g.DrawString(text, font, this.brush, new RectangleF(rect.X + textPadding, rect.Y, rect.Width - textPadding * 2, rect.Height), sf);
+                            PrintHelper.DrawString(this.g, text, font, this.brush, new RectangleF(rect.X + textPadding, rect.Y, rect.Width - textPadding * 2, rect.Height), sf);
                         }
                         else {
-                            this.g.DrawString(text, font, this.brush, rect, sf);
+                            PrintHelper.DrawString(this.g, text, font, this.brush, rect, sf);
                         }
                     }
                 }
@@ -151,7 +151,7 @@ namespace WindowsPack
                     {
                         float top = this.Location.Y + Index * this.ColumnHeight;
                         var rect = new RectangleF(x1, top, width, this.ColumnHeight);
-                        this.g.DrawString(text, this.font, this.brush, rect, sf);
+                        PrintHelper.DrawString(this.g, text, this.font, this.brush, rect, sf);
                         if (DebugMode)
                         {
                             g.DrawRectangle(Pens.Black, rect.X, rect.Y, rect.Width, rect.Height);
@@ -346,9 +346,9 @@ namespace WindowsPack
                 // a long job writes one block of diagnostics instead of one per label.
                 var debugMode = this.pageIndex == 1;
                 var fontSize = 2.6f;
-                // The page Graphics belongs to the print run, and this using disposes it at the
-                // end of the handler. Nothing may draw on e.Graphics after this block.
-                using (var g = e.Graphics)
+                // The page Graphics belongs to the print run, which may hand the same one to the
+                // next page, so it is not disposed here.
+                var g = e.Graphics;
                 {
                     using (var pen = new Pen(Color.Black, 1))
                     {
@@ -437,7 +437,7 @@ namespace WindowsPack
                                                         fromMM(mm_top + 3 + (fontSize + 3) * i),
                                                         fromMM(54),
                                                         fromMM(5));
-                                                    g.DrawString(string.Format("单号：{0}", no), font, brush, rect, sfRight);
+                                                    DrawString(g, string.Format("单号：{0}", no), font, brush, rect, sfRight);
                                                 }
                                                 else if (strings[i].StartsWith("收货人手机"))
                                                 {
@@ -446,12 +446,11 @@ namespace WindowsPack
                                                         fromMM(mm_top + 3 + (fontSize + 3) * i),
                                                         fromMM(54),
                                                         fromMM(5));
-                                                    g.DrawString(string.Format("第{0}/{1}个包裹", this.pageIndex, this.Data.PackageCount), font, brush, rect, sfRight);
+                                                    DrawString(g, string.Format("第{0}/{1}个包裹", this.pageIndex, this.Data.PackageCount), font, brush, rect, sfRight);
                                                 }
-                                                // Drawn at a point with no bounding rectangle, so a
-                                                // long address is not wrapped and can run past the
-                                                // label edge.
-                                                g.DrawString(strings[i], font, brush, fromMM(mm_left + 3), fromMM(mm_top + 3 + (fontSize + 3) * i));
+                                                // Neither wrapped nor clipped, so a long address can
+                                                // run past the label edge.
+                                                DrawString(g, strings[i], font, brush, new RectangleF(fromMM(mm_left + 3), fromMM(mm_top + 3 + (fontSize + 3) * i), fromMM(mm_width), fromMM(5)), new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip));
                                             }
                                             // 收件条形码
                                             using (Image image = Barcode.DoEncode(TYPE.CODE128, no, true))
@@ -569,7 +568,7 @@ namespace WindowsPack
             {
                 var debugMode = this.pageIndex == 1;
                 var fontSize = 2.6f;
-                using (var g = e.Graphics)
+                var g = e.Graphics;
                 {
                     using (var pen = new Pen(Color.Black, 1))
                     {
@@ -870,7 +869,7 @@ namespace WindowsPack
             {
                 var debugMode = this.pageIndex == 1;
                 var fontSize = 2.6f;
-                using (var g = e.Graphics)
+                var g = e.Graphics;
                 {
                     using (var pen = new Pen(Color.Black, 1))
                     {
@@ -1167,7 +1166,7 @@ namespace WindowsPack
                 var pageCount = (int)Math.Ceiling(this.Data.PrintItems.Count / PageCount);
                 var debugMode = this.pageIndex == 1;
                 var fontSize = 2.4f;
-                using (var g = e.Graphics)
+                var g = e.Graphics;
                 {
                     using (var pen = new Pen(Color.Black, 1))
                     {
@@ -1339,7 +1338,7 @@ namespace WindowsPack
                 var pageCount = (int)Math.Ceiling(this.Data.PrintItems.Count / PageCount);
                 var debugMode = this.pageIndex == 1;
                 var fontSize = 2.4f;
-                using (var g = e.Graphics)
+                var g = e.Graphics;
                 {
                     using (var pen = new Pen(Color.Black, 1))
                     {
@@ -1504,6 +1503,29 @@ namespace WindowsPack
                 UtilityHelper.Log("打印作业失败:" + ex.ToString());
                 e.Cancel = true;
             }
+        }
+
+        /// <summary>
+        /// Draws text in a rectangle. On a printer page Mono draws text, its position in a
+        /// rectangle and its size at 100/72 of the shapes' scale, so there the text is drawn from
+        /// the rectangle's corner at 72/100 of it.
+        /// </summary>
+        public static void DrawString(Graphics g, string text, Font font, Brush brush, RectangleF rect, StringFormat sf)
+        {
+            if (Type.GetType("Mono.Runtime") == null || !(g.VisibleClipBounds.IsEmpty))
+            {
+                g.DrawString(text, font, brush, rect, sf);
+                return;
+            }
+            var state = g.Save();
+            g.TranslateTransform(rect.X, rect.Y);
+            g.ScaleTransform(0.72f, 0.72f);
+            using (var format = new StringFormat(sf))
+            {
+                format.FormatFlags |= StringFormatFlags.NoClip;
+                g.DrawString(text, font, brush, new RectangleF(0, 0, rect.Width, rect.Height), format);
+            }
+            g.Restore(state);
         }
 
         /// <summary>
