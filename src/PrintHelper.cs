@@ -300,6 +300,8 @@ namespace WindowsPack
                 panel.Height = 80;
                 panel.BackColor = Color.White;
                 ppd.Controls.Add(panel);
+                // Over the preview, which Mono lays out over the whole dialog.
+                panel.BringToFront();
                 var button = new BaseControls.RoundButton();
                 button.Text = "打印";
                 button.Size = new Size(133, 45);
@@ -526,6 +528,8 @@ namespace WindowsPack
                 panel.Height = 80;
                 panel.BackColor = Color.White;
                 ppd.Controls.Add(panel);
+                // Over the preview, which Mono lays out over the whole dialog.
+                panel.BringToFront();
                 var button = new BaseControls.RoundButton();
                 button.Text = "打印";
                 button.Size = new Size(133, 45);
@@ -827,6 +831,8 @@ namespace WindowsPack
                 panel.Height = 80;
                 panel.BackColor = Color.White;
                 ppd.Controls.Add(panel);
+                // Over the preview, which Mono lays out over the whole dialog.
+                panel.BringToFront();
                 var button = new BaseControls.RoundButton();
                 button.Text = "打印";
                 button.Size = new Size(133, 45);
@@ -1116,6 +1122,8 @@ namespace WindowsPack
                 panel.Height = 80;
                 panel.BackColor = Color.White;
                 ppd.Controls.Add(panel);
+                // Over the preview, which Mono lays out over the whole dialog.
+                panel.BringToFront();
                 var button = new BaseControls.RoundButton();
                 button.Text = "打印";
                 button.Size = new Size(133, 45);
