@@ -321,10 +321,13 @@ namespace WindowsPack
                     button.Location = new Point((panel.Width - button.Width) / 2, (panel.Height - button.Height) / 2);
                 };
                 button.Click += (s, e) => { ppd.DialogResult = DialogResult.OK; ppd.Close(); };
+                // Mono's preview leaves its own print controller on the document; the print needs its own back.
+                var printController = printDocument.PrintController;
                 if (DialogResult.OK != ppd.ShowDialog((IWin32Window)this.Owner))
                 {
                     success = false;
                 }
+                printDocument.PrintController = printController;
             }
             if (success)
             {
@@ -547,10 +550,13 @@ namespace WindowsPack
                     button.Location = new Point((panel.Width - button.Width) / 2, (panel.Height - button.Height) / 2);
                 };
                 button.Click += (s, e) => { ppd.DialogResult = DialogResult.OK; ppd.Close(); };
+                // Mono's preview leaves its own print controller on the document; the print needs its own back.
+                var printController = printDocument.PrintController;
                 if (DialogResult.OK != ppd.ShowDialog((IWin32Window)this.Owner))
                 {
                     success = false;
                 }
+                printDocument.PrintController = printController;
             }
             if (success)
             {
@@ -850,10 +856,13 @@ namespace WindowsPack
                     button.Location = new Point((panel.Width - button.Width) / 2, (panel.Height - button.Height) / 2);
                 };
                 button.Click += (s, e) => { ppd.DialogResult = DialogResult.OK; ppd.Close(); };
+                // Mono's preview leaves its own print controller on the document; the print needs its own back.
+                var printController = printDocument.PrintController;
                 if (DialogResult.OK != ppd.ShowDialog((IWin32Window)this.Owner))
                 {
                     success = false;
                 }
+                printDocument.PrintController = printController;
             }
             if (success)
             {
@@ -1141,10 +1150,13 @@ namespace WindowsPack
                     button.Location = new Point((panel.Width - button.Width) / 2, (panel.Height - button.Height) / 2);
                 };
                 button.Click += (s, e) => { ppd.DialogResult = DialogResult.OK; ppd.Close(); };
+                // Mono's preview leaves its own print controller on the document; the print needs its own back.
+                var printController = printDocument.PrintController;
                 if (DialogResult.OK != ppd.ShowDialog((IWin32Window)this.Owner))
                 {
                     success = false;
                 }
+                printDocument.PrintController = printController;
             }
             if (success)
             {

@@ -34,14 +34,14 @@ namespace WindowsPack.Tests
         }
 
         /// <summary>
-        /// Prints without preview and returns the text of each page of the PDF that comes out.
+        /// Prints, without preview unless asked, and returns the text of each page of the PDF that comes out.
         /// </summary>
-        static async Task<string[]> Print(PickInfo info, string which)
+        static async Task<string[]> Print(PickInfo info, string which, bool preview = false)
         {
             var before = Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir) : new string[0];
             var owner = new Form();
             owner.Show();
-            await new PrintHelper(owner, info).Print(false, new List<string> { which });
+            await new PrintHelper(owner, info).Print(preview, new List<string> { which });
             string pdf = null;
             await Ui.Until(() => (pdf = Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir).Except(before).FirstOrDefault() : null) != null, "a PDF");
             await Task.Delay(1000);
@@ -140,6 +140,24 @@ namespace WindowsPack.Tests
                 Assert.Equal("面单打印设置", title);
                 Assert.Equal("PDF", SettingHelper.GetInfo().MianDanPrinterName);
                 Assert.Equal(2, pages.Length);
+            });
+        }
+
+        [Fact]
+        public void PreviewPrintsOnlyThroughItsPrintButton()
+        {
+            Ui.Run(async () =>
+            {
+                Printers();
+                var before = Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir) : new string[0];
+                Ui.OnDialog(f => f is PrintPreviewDialog, f => f.Close());
+                await new PrintHelper(new Form(), Detail("PK000029")).Print(true, new List<string> { "miandan" });
+                Ui.OnDialog(f => f is PrintPreviewDialog, f => Ui.Click(Ui.Find<BaseControls.RoundButton>(f).Single(b => b.Text == "打印")));
+                var pages = await Print(Detail("PK000029"), "miandan", true);
+                await Task.Delay(2000);
+                Assert.Single(Directory.GetFiles(PdfDir).Except(before));
+                Assert.Equal(2, pages.Length);
+                Assert.Contains("单号：PK000029#1", pages[0]);
             });
         }
 
