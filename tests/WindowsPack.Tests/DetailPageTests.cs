@@ -80,6 +80,12 @@ namespace WindowsPack.Tests
                 await Ui.Until(() => Rows(form).Any(r => r.Data == last), "the item's page");
                 Assert.Equal("1", Rows(form).Single(r => r.Data == last).columnQuantityCheck.Text);
 
+                // From the short last page, an item of page 1 whose row lies below the shown rows.
+                var first = order.Items[pageSize - 1];
+                await Scan(form, first.ProductBarcode);
+                await Ui.Until(() => Rows(form).Any(r => r.Data == first), "page 1 again");
+                Assert.Equal("1", Rows(form).Single(r => r.Data == first).columnQuantityCheck.Text);
+
                 await Scan(form, "NOSUCHCODE");
                 Assert.True(Ui.ToastShown("未知商品条形码NOSUCHCODE"));
             });
