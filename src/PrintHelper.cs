@@ -1576,8 +1576,10 @@ namespace WindowsPack
             GraphicsRenderer gRenderer = new GraphicsRenderer(new FixedModuleSize(10, QuietZoneModules.Two), Brushes.Black, Brushes.White);
             var sSize = gRenderer.SizeCalculator.GetSize(qr.Matrix.Width);
             Bitmap b = new Bitmap(sSize.CodeWidth, sSize.CodeWidth);
-            Graphics g = Graphics.FromImage(b);
-            gRenderer.Draw(g, qr.Matrix);
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                gRenderer.Draw(g, qr.Matrix);
+            }
             return b;
         }
 

@@ -53,16 +53,16 @@ namespace WindowsPack.Tests
         static string lastPdf;
 
         /// <summary>
-        /// The barcodes and QR codes read back from a page of the last PDF.
+        /// The barcodes and QR codes (or only those of the format given) read back from a page of the last PDF.
         /// </summary>
-        static string[] Codes(int page)
+        static string[] Codes(int page, ZXing.BarcodeFormat? format = null)
         {
             var png = Path.Combine(Path.GetTempPath(), "wp-page");
             Run("pdftoppm", $"-r 300 -png -singlefile -f {page} -l {page} {lastPdf} {png}");
             using (var bitmap = new System.Drawing.Bitmap(png + ".png"))
             {
                 var reader = new ZXing.BarcodeReader { Options = { TryHarder = true } };
-                return (reader.DecodeMultiple(bitmap) ?? new ZXing.Result[0]).Select(r => r.Text).ToArray();
+                return (reader.DecodeMultiple(bitmap) ?? new ZXing.Result[0]).Where(r => format == null || r.BarcodeFormat == format).Select(r => r.Text).ToArray();
             }
         }
 
@@ -102,6 +102,7 @@ namespace WindowsPack.Tests
                 {
                     Assert.Contains(mark, pages[i]);
                     Assert.Contains(info.Packages[i].MailNo, Codes(i + 1));
+                    Assert.Equal(new[] { info.No + "#" + (i + 1) }, Codes(i + 1, ZXing.BarcodeFormat.QR_CODE));
                 }
             });
         }
