@@ -78,7 +78,7 @@ namespace WindowsPack
             }
             if (toastForm != null)
             {
-                toastForm.Close();
+                toastForm.Dispose();
                 toastForm = null;
             }
         }
@@ -106,7 +106,7 @@ namespace WindowsPack
         {
             if (loadingForm != null)
             {
-                loadingForm.Close();
+                loadingForm.Dispose();
                 loadingForm = null;
             }
         }
@@ -130,12 +130,14 @@ namespace WindowsPack
         public static void Alert(string text, Control owner)
         {
             Log("alert:" + text);
+            HideLoading();
             MessageBox.Show(owner, text, "提示", MessageBoxButtons.OK);
         }
 
         public static bool Confirm(string text, Control owner)
         {
             Log("confirm:" + text);
+            HideLoading();
             return MessageBox.Show(owner, text, "确认", MessageBoxButtons.OKCancel) == DialogResult.OK;
         }
 

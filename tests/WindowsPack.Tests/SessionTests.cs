@@ -90,11 +90,15 @@ namespace WindowsPack.Tests
                 Ui.Click(Ui.Field<Control>(dialog, "btnOk"));
                 await Ui.Until(() => Ui.ToastShown("原密码不正确"), "wrong old password");
 
+                // The loading picture is gone before the message box, so it can't cover the box.
+                var loadingOver = true;
+                Ui.OnDialog(f => f.GetType().Name.Contains("MessageBox"), f => loadingOver = Application.OpenForms.Cast<Form>().Any(x => x.Text == "loading"));
                 var message = Ui.AnswerMessage(DialogResult.OK);
                 Ui.Field<TextBox>(dialog, "txtOldPassword").Text = "123456";
                 Ui.Click(Ui.Field<Control>(dialog, "btnOk"));
                 await Ui.Until(() => dialog.IsDisposed, "dialog closed");
                 Assert.Equal("密码修改成功", message());
+                Assert.False(loadingOver);
                 Assert.Equal("abc", user.Password);
             });
         }
