@@ -127,9 +127,9 @@ namespace WindowsPack.Services
             string dataJonText = input != null ? UtilityHelper.ToJson(input) : String.Empty;
             string authText = UtilityHelper.ToJson(NewAuth(dataJonText));
 
-            // The body is the form pair Data=<json>&Auth=<json>.
-            string data = "Data=" + dataJonText
-                + "&Auth=" + authText;
+            // The body is the form pair Data=<json>&Auth=<json>, each value URL-encoded.
+            string data = "Data=" + WebUtility.UrlEncode(dataJonText)
+                + "&Auth=" + WebUtility.UrlEncode(authText);
 
             Stopwatch sw = Stopwatch.StartNew();
             UtilityHelper.Log($"api request [{name}]{dataJonText}\r\n");

@@ -1,5 +1,5 @@
 // Stand-in for the warehouse backend: the HTTP side. POST /api/virtual/{name} with the body
-// Data=<json>&Auth=<json> as WindowsPack's ApiRequest writes it; GET /images/... for cover images.
+// Data=<json>&Auth=<json>, form-encoded, as WindowsPack's ApiRequest writes it; GET /images/... for cover images.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -95,13 +95,18 @@ namespace Backend
         /// </summary>
         JObject Answer(string name, string body)
         {
-            var at = body.LastIndexOf("&Auth=", StringComparison.Ordinal);
-            if (!body.StartsWith("Data=") || at < 0)
+            // An application/x-www-form-urlencoded body, decoded as a web server does.
+            var form = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (var pair in body.Split('&').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p.Length == 2))
+            {
+                form[WebUtility.UrlDecode(pair[0])] = WebUtility.UrlDecode(pair[1]);
+            }
+            if (!form.ContainsKey("Data") || !form.ContainsKey("Auth"))
             {
                 return Error(400, "请求格式错误");
             }
-            var dataText = body.Substring(5, at - 5);
-            var auth = JObject.Parse(body.Substring(at + 6));
+            var dataText = form["Data"];
+            var auth = JObject.Parse(form["Auth"]);
             var token = Uri.UnescapeDataString((string)auth["Token"] ?? "");
             var sign = Md5(dataText + auth["RandomKey"] + auth["AppId"] + auth["AppVersion"] + auth["OSVersion"] + token + privateKey);
             if (sign != (string)auth["Sign"])

@@ -78,15 +78,15 @@ namespace WindowsPack.Tests
                 var dialog = new PasswordForm();
                 dialog.Show();
                 Ui.Field<TextBox>(dialog, "txtOldPassword").Text = "123456";
-                Ui.Field<TextBox>(dialog, "txtNewPassword").Text = "abc";
-                Ui.Field<TextBox>(dialog, "txtConfirmPassword").Text = "abd";
+                Ui.Field<TextBox>(dialog, "txtNewPassword").Text = "a+b&c=%1";
+                Ui.Field<TextBox>(dialog, "txtConfirmPassword").Text = "a+b&c=%2";
                 Ui.Click(Ui.Field<Control>(dialog, "btnOk"));
                 Assert.True(Ui.ToastShown("确认密码不正确"));
                 await Task.Delay(300);
                 Assert.Equal("123456", user.Password);
 
                 Ui.Field<TextBox>(dialog, "txtOldPassword").Text = "654321";
-                Ui.Field<TextBox>(dialog, "txtConfirmPassword").Text = "abc";
+                Ui.Field<TextBox>(dialog, "txtConfirmPassword").Text = "a+b&c=%1";
                 Ui.Click(Ui.Field<Control>(dialog, "btnOk"));
                 await Ui.Until(() => Ui.ToastShown("原密码不正确"), "wrong old password");
 
@@ -99,7 +99,8 @@ namespace WindowsPack.Tests
                 await Ui.Until(() => dialog.IsDisposed, "dialog closed");
                 Assert.Equal("密码修改成功", message());
                 Assert.False(loadingOver);
-                Assert.Equal("abc", user.Password);
+                // The form body carries + & = % as they are typed.
+                Assert.Equal("a+b&c=%1", user.Password);
             });
         }
 
