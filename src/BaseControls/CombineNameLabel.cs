@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace WindowsPack.BaseControls
@@ -46,13 +47,18 @@ namespace WindowsPack.BaseControls
 
             var rect = DisplayRectangle;
 
-            // The shared static format is mutated here, so every instance's ranges are overwritten
-            // on each paint; painting stays on the UI thread.
-            format.SetMeasurableCharacterRanges(drawing);
             //绘制文本
             g.DrawString(Text, Font, Brushes.Black, rect, format);
             //获取系统文本绘制的区域
-            regions = e.Graphics.MeasureCharacterRanges(Text, Font, rect, format);
+            // The shared static format is mutated here, so every instance's ranges are overwritten
+            // on each paint; painting stays on the UI thread. GDI+ measures at most 32 ranges at a
+            // time, so a longer suffix is measured 32 characters at a time.
+            regions = new Region[drawing.Length];
+            for (int k = 0; k < drawing.Length; k += 32)
+            {
+                format.SetMeasurableCharacterRanges(drawing.Skip(k).Take(32).ToArray());
+                e.Graphics.MeasureCharacterRanges(Text, Font, rect, format).CopyTo(regions, k);
+            }
 
             var rectList = new List<RectangleF>();
             var start = default(RectangleF);
@@ -63,6 +69,7 @@ namespace WindowsPack.BaseControls
             for (int i = 0; i < drawing.Length; i++)
             {
                 var current = regions[i].GetBounds(g);
+                regions[i].Dispose();
                 regArr[i] = current;
                 if(i == 0)
                 {

@@ -98,12 +98,14 @@ namespace WindowsPack.Tests
             {
                 var order = Order(3);
                 order.Items[1].IsCombine = true;
-                order.Items[1].CombineProductName = "礼盒";
+                order.Items[1].CombineProductName = "家居生活精选大礼盒豪华版春节限定款含餐具水杯收纳盒";
                 order.Items[1].CombineProductIndex = 1;
                 order.Items[1].CombineProductCount = 2;
                 var form = await OpenDetail(order);
                 var row = Rows(form)[1];
-                Assert.Equal("商品2 (组合:礼盒 1/2)", row.columnProductName.Text);
+                Assert.Equal("商品2 (组合:家居生活精选大礼盒豪华版春节限定款含餐具水杯收纳盒 1/2)", row.columnProductName.Text);
+                // A suffix past 32 characters still paints.
+                using (var bitmap = new System.Drawing.Bitmap(300, 40)) row.columnProductName.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 300, 40));
 
                 Ui.Click(row.columnMark);
                 await Ui.Until(() => row.columnMark.Text == "✔", "mark");
