@@ -201,21 +201,24 @@ namespace WindowsPack
                     {
                         UtilityHelper.Toast("失败:无包裹数据", this.Owner);
                     }
-                    if (this.Data.Packages.Any(a => a.MailDict == null))
+                    else if (this.Data.Packages.Any(a => a.MailDict == null))
                     {
                         UtilityHelper.Toast("失败:无包裹面单数据", this.Owner);
                     }
-                    // When no printer is configured, the settings dialog opens once and the
-                    // settings are read again. If the name is still empty after that, this output
-                    // is skipped without any further message.
-                    if (string.IsNullOrEmpty(this.settingInfo.BaiShiPrinterName))
+                    else
                     {
-                        new SettingForm() { Text = "百世打印设置" }.ShowDialog();
-                        this.settingInfo = SettingHelper.GetInfo();
-                    }
-                    if (!string.IsNullOrEmpty(this.settingInfo.BaiShiPrinterName))
-                    {
-                        await printBaiShiMianDan(showPreviewDialog);
+                        // When no printer is configured, the settings dialog opens once and the
+                        // settings are read again. If the name is still empty after that, this output
+                        // is skipped without any further message.
+                        if (string.IsNullOrEmpty(this.settingInfo.BaiShiPrinterName))
+                        {
+                            new SettingForm() { Text = "百世打印设置" }.ShowDialog();
+                            this.settingInfo = SettingHelper.GetInfo();
+                        }
+                        if (!string.IsNullOrEmpty(this.settingInfo.BaiShiPrinterName))
+                        {
+                            await printBaiShiMianDan(showPreviewDialog);
+                        }
                     }
                 }
                 else if (this.Data.WithShentong)
@@ -224,18 +227,21 @@ namespace WindowsPack
                     {
                         UtilityHelper.Toast("失败:无包裹数据", this.Owner);
                     }
-                    if (this.Data.Packages.Any(a => a.MailDict == null))
+                    else if (this.Data.Packages.Any(a => a.MailDict == null))
                     {
                         UtilityHelper.Toast("失败:无包裹面单数据", this.Owner);
                     }
-                    if (string.IsNullOrEmpty(this.settingInfo.ShenTongPrinterName))
+                    else
                     {
-                        new SettingForm() { Text = "申通打印设置" }.ShowDialog();
-                        this.settingInfo = SettingHelper.GetInfo();
-                    }
-                    if (!string.IsNullOrEmpty(this.settingInfo.ShenTongPrinterName))
-                    {
-                        await printShenTongMianDan(showPreviewDialog);
+                        if (string.IsNullOrEmpty(this.settingInfo.ShenTongPrinterName))
+                        {
+                            new SettingForm() { Text = "申通打印设置" }.ShowDialog();
+                            this.settingInfo = SettingHelper.GetInfo();
+                        }
+                        if (!string.IsNullOrEmpty(this.settingInfo.ShenTongPrinterName))
+                        {
+                            await printShenTongMianDan(showPreviewDialog);
+                        }
                     }
                 }
                 else

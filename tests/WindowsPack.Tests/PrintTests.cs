@@ -41,7 +41,7 @@ namespace WindowsPack.Tests
             var before = Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir) : new string[0];
             var owner = new Form();
             owner.Show();
-            await new PrintHelper(owner, info).Print(preview, new List<string> { which });
+            await new PrintHelper(owner, info).Print(preview, which.Split(',').ToList());
             string pdf = null;
             await Ui.Until(() => (pdf = Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir).Except(before).FirstOrDefault() : null) != null, "a PDF");
             await Task.Delay(1000);
@@ -104,6 +104,26 @@ namespace WindowsPack.Tests
                     Assert.Contains(info.Packages[i].MailNo, Codes(i + 1));
                     Assert.Equal(new[] { info.No + "#" + (i + 1) }, Codes(i + 1, ZXing.BarcodeFormat.QR_CODE));
                 }
+            });
+        }
+
+        [Fact]
+        public void ACarrierLabelWithoutPackageDataIsRefusedAndTheListStillPrints()
+        {
+            Ui.Run(async () =>
+            {
+                Printers();
+                var info = Detail("PK000027");
+                info.Packages = null;
+                var pages = await Print(info, "miandan,qingdan");
+                Assert.True(Ui.ToastShown("失败:无包裹数据"));
+                Assert.Contains("玻璃水壶", string.Join("", pages));
+
+                info = Detail("PK000028");
+                info.Packages[1].MailDict = null;
+                pages = await Print(info, "miandan,qingdan");
+                Assert.True(Ui.ToastShown("失败:无包裹面单数据"));
+                Assert.Contains("厨房剪刀", string.Join("", pages));
             });
         }
 
