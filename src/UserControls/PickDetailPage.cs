@@ -66,7 +66,7 @@ namespace WindowsPack.UserControls
             }
             // The item may sit on another page, so the row is updated only if it is currently
             // shown. Otherwise the table jumps to the item's page first.
-            if (UtilityHelper.IsNotEmpty(this.table.Rows) && this.table.Rows.Any(a => a.Data.Id == item.Id && a.Visible))
+            if (UtilityHelper.IsNotEmpty(this.table.Rows) && this.table.Rows.Any(a => a.Visible && a.Data.Id == item.Id))
             {
                 this.table.UpdateRow(item);
             }

@@ -291,9 +291,9 @@ namespace WindowsPack.UserControls
 
             public void UpdateRow(TData data)
             {
-                // Hidden rows may still hold data from an earlier page, so only visible rows are
-                // matched. Data that is not on the current page is ignored.
-                var row = this.Rows.FirstOrDefault(a => a.Data.Id == data.Id && a.Visible);
+                // Hidden rows may still hold data from an earlier page, or none yet, so only visible
+                // rows are matched. Data that is not on the current page is ignored.
+                var row = this.Rows.FirstOrDefault(a => a.Visible && a.Data.Id == data.Id);
 
                 if (row != null)
                 {

@@ -113,6 +113,8 @@ namespace WindowsPack.Tests
                 Assert.Equal(0, order.Items[1].QuantityCheck);
                 Ui.Click(row.columnMark);
                 await Ui.Until(() => row.columnMark.Text == "", "unmark");
+                // An item not on the page is ignored, though rows below the 3 shown never had data.
+                Ui.Field<TableControl.TableLoader<PackDetailRowLayout, PickInfoItem>>(Ui.Find<PickDetailPage>(form).Single(), "table").UpdateRow(new PickInfoItem { Id = Guid.NewGuid() });
 
                 PickInfoItemForm shown = null;
                 Ui.OnDialog(f => f is PickInfoItemForm, f => { shown = (PickInfoItemForm)f; f.Close(); });
