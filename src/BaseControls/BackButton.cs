@@ -125,12 +125,16 @@ namespace WindowsPack.BaseControls
             // Centres vertically only; the text stays left-aligned in its rectangle.
             stringFormat.LineAlignment = StringAlignment.Center;
             arrowPenNormal = new Pen(ForeColor, 4);
-            arrowPenOver = new Pen(xMouseOverForeColor, 4);
-            arrowPenDown = new Pen(xMouseDownForeColor, 4);
+            // An unset hover or pressed colour reads as Empty; as in the setters, it means the
+            // normal colour.
+            var overColor = xMouseOverForeColor == Color.Empty ? ForeColor : xMouseOverForeColor;
+            var downColor = xMouseDownForeColor == Color.Empty ? ForeColor : xMouseDownForeColor;
+            arrowPenOver = new Pen(overColor, 4);
+            arrowPenDown = new Pen(downColor, 4);
 
             textBrushNormal = new SolidBrush(this.ForeColor);
-            textBrushOver = new SolidBrush(xMouseOverForeColor);
-            textBrushDown = new SolidBrush(xMouseDownForeColor);
+            textBrushOver = new SolidBrush(overColor);
+            textBrushDown = new SolidBrush(downColor);
 
             // Arrow geometry example: Font.Size 10 gives arrowSize 8. The upper stroke runs
             // (18,10) to (9,19), the lower stroke (9,17) to (18,26) and the shaft (10,18) to

@@ -45,6 +45,7 @@ namespace WindowsPack.BaseControls
             set
             {
                 // Kept as a brush so paint delegates need not build one on each paint.
+                textBrush?.Dispose();
                 textBrush = new SolidBrush(value);
                 base.ForeColor = value;
             }
@@ -60,6 +61,7 @@ namespace WindowsPack.BaseControls
             {
                 // Empty or Transparent leaves no normal brush; the setter makes no Invalidate
                 // call.
+                backBrushNormal?.Dispose();
                 if (value == Color.Empty || value == Color.Transparent)
                 {
                     backBrushNormal = null;
@@ -85,6 +87,7 @@ namespace WindowsPack.BaseControls
             }
             set
             {
+                backBrushOver?.Dispose();
                 if (value == Color.Empty || value == Color.Transparent)
                 {
                     backBrushOver = null;
@@ -110,6 +113,7 @@ namespace WindowsPack.BaseControls
             }
             set
             {
+                backBrushDown?.Dispose();
                 if (value == Color.Empty || value == Color.Transparent)
                 {
                     backBrushDown = null;
@@ -135,6 +139,7 @@ namespace WindowsPack.BaseControls
             }
             set
             {
+                borderPen?.Dispose();
                 if (value == Color.Empty || value == Color.Transparent)
                 {
                     borderPen = null;
@@ -173,7 +178,10 @@ namespace WindowsPack.BaseControls
 
             DrawMouseNormal = g =>
             {
-                g.FillPath(backBrushNormal, borderGraphPath);
+                if (backBrushNormal != null)
+                {
+                    g.FillPath(backBrushNormal, borderGraphPath);
+                }
                 if(borderPen != null)
                 {
                     g.DrawPath(borderPen, borderGraphPath);
@@ -189,7 +197,10 @@ namespace WindowsPack.BaseControls
             };
             DrawMouseOver = g =>
             {
-                g.FillPath(backBrushOver, borderGraphPath);
+                if (backBrushOver != null)
+                {
+                    g.FillPath(backBrushOver, borderGraphPath);
+                }
                 if (borderPen != null)
                 {
                     g.DrawPath(borderPen, borderGraphPath);
@@ -202,7 +213,10 @@ namespace WindowsPack.BaseControls
             };
             DrawMouseDown = g =>
             {
-                g.FillPath(backBrushDown, borderGraphPath);
+                if (backBrushDown != null)
+                {
+                    g.FillPath(backBrushDown, borderGraphPath);
+                }
                 if (borderPen != null)
                 {
                     g.DrawPath(borderPen, borderGraphPath);
@@ -218,6 +232,7 @@ namespace WindowsPack.BaseControls
         protected override void OnSizeChanged(EventArgs e)
         {
             // Rebuilt before the base call so any repaint raised by it uses the new size.
+            borderGraphPath?.Dispose();
             borderGraphPath = GetRoundPath(new RectangleF(0, 0, Width, Height), borderRadius);
             base.OnSizeChanged(e);
         }
