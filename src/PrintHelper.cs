@@ -680,7 +680,7 @@ namespace WindowsPack
                                         {
                                             font3 = new Font("宋体", PrintHelper.fromMM(6), FontStyle.Bold);
                                         }
-                                        if (bigchar.Length < 8)
+                                        else if (bigchar.Length < 8)
                                         {
                                             font3 = new Font("宋体", PrintHelper.fromMM(5), FontStyle.Bold);
                                         }
@@ -978,7 +978,7 @@ namespace WindowsPack
                                         {
                                             font3 = new Font("宋体", PrintHelper.fromMM(8), FontStyle.Bold);
                                         }
-                                        if (bigchar.Length < 8)
+                                        else if (bigchar.Length < 8)
                                         {
                                             font3 = new Font("宋体", PrintHelper.fromMM(7), FontStyle.Bold);
                                         }

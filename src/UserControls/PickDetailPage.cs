@@ -182,9 +182,11 @@ namespace WindowsPack.UserControls
                 }
                 else
                 {
-                    var form = new PickInfoItemForm();
-                    form.SetData(data);
-                    form.ShowDialog(this);
+                    using (var form = new PickInfoItemForm())
+                    {
+                        form.SetData(data);
+                        form.ShowDialog(this);
+                    }
                 }
                 await Task.FromResult(0);
             };
@@ -316,6 +318,7 @@ namespace WindowsPack.UserControls
             form.Controls.Add(lbl);
             form.StartPosition = FormStartPosition.CenterParent;
             form.ShowDialog();
+            form.Dispose();
         }
 
         private async void lblPackageCount_Click(object sender, EventArgs e)

@@ -162,10 +162,14 @@ namespace WindowsPack.UserControls
                 p1.Y = 40;
             }
             msg.Location = p1;
-            if (msg.ShowDialog(this) == DialogResult.OK)
+            using (fontsub)
+            using (msg)
             {
-                // This returns null on cancel or close, so callers leave their label unchanged.
-                return msg.Tag as string;
+                if (msg.ShowDialog(this) == DialogResult.OK)
+                {
+                    // This returns null on cancel or close, so callers leave their label unchanged.
+                    return msg.Tag as string;
+                }
             }
             return null;
         }

@@ -137,10 +137,12 @@ namespace WindowsPack.UserControls
             {
                 Table.pnlRows.SuspendLayout(); 
 
-                // Rebuilding clears the old header and rows so they are not stacked twice.
+                // Rebuilding clears and disposes the old header and rows so they are not stacked twice.
                 if (Header != null || Rows != null)
                 {
                     Table.pnlRows.Controls.Clear();
+                    Header?.Dispose();
+                    Rows?.ForEach(a => a.Dispose());
                 }
 
                 Header = new TRowLayout();

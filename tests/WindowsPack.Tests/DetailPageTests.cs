@@ -116,12 +116,17 @@ namespace WindowsPack.Tests
                 // An item not on the page is ignored, though rows below the 3 shown never had data.
                 Ui.Field<TableControl.TableLoader<PackDetailRowLayout, PickInfoItem>>(Ui.Find<PickDetailPage>(form).Single(), "table").UpdateRow(new PickInfoItem { Id = Guid.NewGuid() });
 
-                PickInfoItemForm shown = null;
-                Ui.OnDialog(f => f is PickInfoItemForm, f => { shown = (PickInfoItemForm)f; f.Close(); });
+                string barcode = null;
+                System.Drawing.Image image = null;
+                Ui.OnDialog(f => f is PickInfoItemForm, f =>
+                {
+                    barcode = Ui.Field<BaseLabel>(f, "lblBarcode").Text;
+                    image = Ui.Field<PictureBox>(f, "picCoverImage").Image;
+                    f.Close();
+                });
                 Ui.Click(row.columnBarcode);
-                Assert.NotNull(shown);
-                Assert.Equal("6900002", Ui.Field<BaseLabel>(shown, "lblBarcode").Text);
-                Assert.NotNull(Ui.Field<PictureBox>(shown, "picCoverImage").Image);
+                Assert.Equal("6900002", barcode);
+                Assert.NotNull(image);
             });
         }
 
