@@ -1,6 +1,7 @@
-// Stand-in for the warehouse backend: the HTTP side. POST /api/virtual/{name} with the body
-// Data=<json>&Auth=<json>, form-encoded, as WindowsPack's ApiRequest writes it; GET /images/... for cover images.
+// Stand-in for the warehouse backend: the HTTP side. POST /api/virtual/{name} with the form-encoded
+// body Data=<json>&Auth=<json> as WindowsPack's ApiRequest writes it; GET /images/... for cover images.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -96,7 +97,7 @@ namespace Backend
         JObject Answer(string name, string body)
         {
             // An application/x-www-form-urlencoded body, decoded as a web server does.
-            var form = new System.Collections.Generic.Dictionary<string, string>();
+            var form = new Dictionary<string, string>();
             foreach (var pair in body.Split('&').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p.Length == 2))
             {
                 form[WebUtility.UrlDecode(pair[0])] = WebUtility.UrlDecode(pair[1]);
