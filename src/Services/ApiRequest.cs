@@ -64,10 +64,10 @@ namespace WindowsPack.Services
             _ConfigInfo = new ConfigInfo();
             _ConfigInfo.AppId = ConfigurationManager.AppSettings["AppId"];
             _ConfigInfo.ApiAdderss = ConfigurationManager.AppSettings["ApiAdderss"];
-            bool bVal;
-            if (bool.TryParse(ConfigurationManager.AppSettings["BaishiEnabled"], out bVal))
+            bool baishiEnabled;
+            if (bool.TryParse(ConfigurationManager.AppSettings["BaishiEnabled"], out baishiEnabled))
             {
-                _ConfigInfo.BaishiEnabled = bVal;
+                _ConfigInfo.BaishiEnabled = baishiEnabled;
             }
 
             _AuthInfo = new AuthInfo();
@@ -92,7 +92,7 @@ namespace WindowsPack.Services
         /// Builds a fresh auth block for each request. The fixed device fields are copied, and
         /// RandomKey is a new GUID every time.
         /// </summary>
-        public AuthInfo NewAuth(string dataJonText)
+        public AuthInfo NewAuth(string dataJsonText)
         {
             var auth = new AuthInfo();
             auth.AppId = _AuthInfo.AppId;
@@ -102,14 +102,13 @@ namespace WindowsPack.Services
             auth.DeviceId = _AuthInfo.DeviceId;
 
             auth.RandomKey = Guid.NewGuid().ToString();
-            auth.Token = GetToken();
             // The sent Token is URL-escaped, while the signature below is built from the raw
             // token.
-            auth.Token = Uri.EscapeDataString(auth.Token);
+            auth.Token = Uri.EscapeDataString(GetToken());
 
             // Sign is the MD5 of these parts joined in this exact order, so changing the order or
             // any part changes the hash. OSName and DeviceId are not covered by it.
-            string sign = dataJonText + auth.RandomKey + auth.AppId + auth.AppVersion + auth.OSVersion + GetToken() + PRIVATE_KEY;
+            string sign = dataJsonText + auth.RandomKey + auth.AppId + auth.AppVersion + auth.OSVersion + GetToken() + PRIVATE_KEY;
             auth.Sign = UtilityHelper.ToMd5(sign);
 
             return auth;
@@ -124,15 +123,15 @@ namespace WindowsPack.Services
         {
             string address = String.Format("{0}/api/virtual/{1}", _ConfigInfo.ApiAdderss, name);
             // A null input sends an empty Data value, and the signature covers that empty string.
-            string dataJonText = input != null ? UtilityHelper.ToJson(input) : String.Empty;
-            string authText = UtilityHelper.ToJson(NewAuth(dataJonText));
+            string dataJsonText = input != null ? UtilityHelper.ToJson(input) : String.Empty;
+            string authText = UtilityHelper.ToJson(NewAuth(dataJsonText));
 
             // The body is the form pair Data=<json>&Auth=<json>, each value URL-encoded.
-            string data = "Data=" + WebUtility.UrlEncode(dataJonText)
+            string data = "Data=" + WebUtility.UrlEncode(dataJsonText)
                 + "&Auth=" + WebUtility.UrlEncode(authText);
 
             Stopwatch sw = Stopwatch.StartNew();
-            UtilityHelper.Log($"api request [{name}]{dataJonText}\r\n");
+            UtilityHelper.Log($"api request [{name}]{dataJsonText}\r\n");
 
             byte[] bytes = Encoding.UTF8.GetBytes(data);
 
