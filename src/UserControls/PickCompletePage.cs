@@ -20,7 +20,7 @@ namespace WindowsPack.UserControls
         /// <summary>
         /// Does nothing until OnLoad has built the table, so calls made earlier are dropped.
         /// </summary>
-        public async System.Threading.Tasks.Task RefreshData(bool resetPage = false)
+        public async Task RefreshData(bool resetPage = false)
         {
             if (table != null)
             {
@@ -45,22 +45,20 @@ namespace WindowsPack.UserControls
 
             table.FetchDataCall = async input =>
             {
-                // 出庫日
-                var searchDate = default(string);
+                var search = default(string);
                 var searchNo = default(string);
                 var parentForm = this.FindForm() as PackForm;
                 if (parentForm != null)
                 {
                     if (parentForm.btnSearch.Tag is string)
                     {
-                        searchDate = (string)parentForm.btnSearch.Tag;
+                        search = (string)parentForm.btnSearch.Tag;
                     }
-                    // 伝票番号
                     if (parentForm.btnSearchNo.Tag is string)
                     {
                         searchNo = (string)parentForm.btnSearchNo.Tag;
-                        // The slip number is cleared once read, so it filters only this fetch;
-                        // later page changes and refreshes use the date alone.
+                        // The order number is cleared once read, so it filters only this fetch;
+                        // later page changes and refreshes use the text search alone.
                         parentForm.btnSearchNo.Tag = null;
                     }
                 }
@@ -71,16 +69,15 @@ namespace WindowsPack.UserControls
                     TakeCount = input.TakeCount,
                     SkipCount = input.SkipCount,
                     updatePageNo = true,
-                    search = searchDate,
+                    search = search,
                     No = searchNo,
                 };
 
-                await service.Call<Services.Dto.PageResultInfo<PickList>>("SearchStockPickList", reqParam, async (data) =>
+                await service.Call<PageResultInfo<PickList>>("SearchStockPickList", reqParam, async (data) =>
                 {
                     table.SetPageList(data.TotalCount, data.Items);
                 });
             };
-            // 編集ボタンと詳細表示のイベント設定
             table.DataClick = async (name, data) =>
             {
                 if (name == "columnModify")

@@ -1,4 +1,3 @@
-using System.Drawing.Printing;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -10,7 +9,7 @@ namespace WindowsPack.UserControls
     public partial class PickTaskPage : BaseUserControl
     {
         public bool FastLoad;
-        private const int AUTH_REFRESH_SECOND = 30;
+        private const int AUTO_REFRESH_SECOND = 30;
         private TableControl.TableLoader<PackTaskRowLayout, PickList> table;
         private bool isFirstPageNotFullRows;
 
@@ -28,9 +27,9 @@ namespace WindowsPack.UserControls
             // The check mark in the button text is the only on/off state kept on this page.
             if (this.isFirstPageNotFullRows && btnAutoRefresh.Text.Contains("✔"))
             {
-                // Tag holds the seconds left; null restarts the countdown at AUTH_REFRESH_SECOND,
+                // Tag holds the seconds left; null restarts the countdown at AUTO_REFRESH_SECOND,
                 // so any fetch that clears Tag also restarts it.
-                var second = btnAutoRefresh.Tag != null ? (int)btnAutoRefresh.Tag : AUTH_REFRESH_SECOND;
+                var second = btnAutoRefresh.Tag != null ? (int)btnAutoRefresh.Tag : AUTO_REFRESH_SECOND;
                 // At 1 the countdown ends: the label is reset, Tag cleared and the list reloaded,
                 // so a 30 second cycle needs 30 ticks.
                 if (second == 1)
@@ -79,12 +78,10 @@ namespace WindowsPack.UserControls
                 var form = this.FindForm() as PackForm;
                 if (form != null)
                 {
-                    var s = form.btnSearch.Tag as string;
-                    if (s != null) search = s;
-                    var no2 = form.btnSearchNo.Tag as string;
-                    if (no2 != null)
+                    search = form.btnSearch.Tag as string;
+                    no = form.btnSearchNo.Tag as string;
+                    if (no != null)
                     {
-                        no = no2;
                         // The number search is cleared after one use, while the text search stays
                         // on the form button until changed there.
                         form.btnSearchNo.Tag = null;
