@@ -213,16 +213,12 @@ namespace WindowsPack.UserControls
 
         private async void btnPrintMianDan_Click(object sender, EventArgs e)
         {
-            var helper = new PrintHelper(this, this.Data);
-            var mList = new List<string>() { "miandan" };
-            await helper.Print(true, mList);
+            await new PrintHelper(this, this.Data).Print(true, new List<string> { "miandan" });
         }
 
         private async void btnPrintQingDan_Click(object sender, EventArgs e)
         {
-            var helper = new PrintHelper(this, this.Data);
-            var mQingdanList = new List<string>() { "qingdan" };
-            await helper.Print(true, mQingdanList);
+            await new PrintHelper(this, this.Data).Print(true, new List<string> { "qingdan" });
         }
 
         private async void btnBack_Click(object sender, EventArgs e)
@@ -262,13 +258,13 @@ namespace WindowsPack.UserControls
 
             int packageCount = 0;
             bool checkPrintMianDan;
-            bool checkPringQingDan;
-            if (CompleteForm.InputPackageNumber(Math.Max(1, Data.PackageCount), out packageCount, out checkPrintMianDan, out checkPringQingDan, this))
+            bool checkPrintQingDan;
+            if (CompleteForm.InputPackageNumber(Math.Max(1, Data.PackageCount), out packageCount, out checkPrintMianDan, out checkPrintQingDan, this))
             {
                 var input = new { id = Data.Id, packageCount = packageCount, expressName = expressName };
                 await service.Call<PickInfo>("PackStockPick", input, async (data) =>
                 {
-                    if (checkPrintMianDan || checkPringQingDan)
+                    if (checkPrintMianDan || checkPrintQingDan)
                     {
                         // Printing uses the PickInfo returned by PackStockPick, not this.Data.
                         var helper = new PrintHelper(this, data);
@@ -277,7 +273,7 @@ namespace WindowsPack.UserControls
                         {
                             list.Add("miandan");
                         }
-                        if (checkPringQingDan)
+                        if (checkPrintQingDan)
                         {
                             list.Add("qingdan");
                         }
