@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using WindowsPack.BaseControls;
 using System.Drawing;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
 using System.Drawing.Printing;
 
 namespace WindowsPack.UserControls
@@ -81,20 +80,20 @@ namespace WindowsPack.UserControls
 
         private string selectPrinter()
         {
-            System.Drawing.Printing.PrinterSettings.StringCollection coll = System.Drawing.Printing.PrinterSettings.InstalledPrinters;
-            Color color = Color.FromArgb(247, 186, 105);
-            Color color2 = Color.FromArgb(84, 43, 6);
-            Color color3 = Color.FromArgb(62, 31, 4);
-            Color color4 = Color.FromArgb(38, 19, 2);
-            Font fontsub = new Font("Microsoft YaHei", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            var msg = new BaseForm
+            PrinterSettings.StringCollection printers = PrinterSettings.InstalledPrinters;
+            Color backColor = Color.FromArgb(247, 186, 105);
+            Color buttonColor = Color.FromArgb(84, 43, 6);
+            Color buttonOverColor = Color.FromArgb(62, 31, 4);
+            Color buttonDownColor = Color.FromArgb(38, 19, 2);
+            Font buttonFont = new Font("Microsoft YaHei", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            var dialog = new BaseForm
             {
                 AutoScroll = true,
                 Width = 700,
                 Text = "浏览打印机",
                 ShowIcon = false,
                 ShowInTaskbar = false,
-                BackColor = color,
+                BackColor = backColor,
                 FormBorderStyle = FormBorderStyle.FixedSingle,
                 MinimizeBox = false,
                 MaximizeBox = false,
@@ -102,38 +101,38 @@ namespace WindowsPack.UserControls
                 MaximumSize = new Size(700, Screen.PrimaryScreen.WorkingArea.Height - 40),
             };
 
-            var height = 40;
+            var buttonHeight = 40;
             int top = 0, i = 0;
-            foreach (string device in coll)
+            foreach (string printer in printers)
             {
-                var btnContinue = new RoundButton
+                var btnPrinter = new RoundButton
                 {
-                    Width = (int)(msg.Width * 0.8f),
-                    Height = height,
+                    Width = (int)(dialog.Width * 0.8f),
+                    Height = buttonHeight,
                 };
 
                 // At width 700 a button is 560 wide and its left edge is (700 - 560) / 2 - 10 =
                 // 60.
-                btnContinue.Left = (msg.Width - btnContinue.Width) / 2 - 10;
+                btnPrinter.Left = (dialog.Width - btnPrinter.Width) / 2 - 10;
 
                 // Buttons are 40 px tall with 10 px gaps, so they sit at 20, 70, 120 and so on.
-                top = 20 + i * (btnContinue.Height + 10);
-                btnContinue.Top = top;
-                btnContinue.ForeColor = Color.White;
-                btnContinue.BackColor = color2;
-                btnContinue.xMouseOverBackColor = color3;
-                btnContinue.xMouseDownBackColor = color4;
-                btnContinue.Font = fontsub;
-                btnContinue.Text = device;
-                btnContinue.Tag = device;
-                btnContinue.Click += (s, e) =>
+                top = 20 + i * (btnPrinter.Height + 10);
+                btnPrinter.Top = top;
+                btnPrinter.ForeColor = Color.White;
+                btnPrinter.BackColor = buttonColor;
+                btnPrinter.xMouseOverBackColor = buttonOverColor;
+                btnPrinter.xMouseDownBackColor = buttonDownColor;
+                btnPrinter.Font = buttonFont;
+                btnPrinter.Text = printer;
+                btnPrinter.Tag = printer;
+                btnPrinter.Click += (s, e) =>
                 {
                     // The printer name travels back in the dialog's Tag. Setting DialogResult
                     // closes the modal dialog.
-                    msg.Tag = (s as RoundButton).Tag as string;
-                    msg.DialogResult = DialogResult.OK;
+                    dialog.Tag = (s as RoundButton).Tag as string;
+                    dialog.DialogResult = DialogResult.OK;
                 };
-                msg.Controls.Add(btnContinue);
+                dialog.Controls.Add(btnPrinter);
                 i++;
             }
 
@@ -142,33 +141,33 @@ namespace WindowsPack.UserControls
                 AutoSize = false,
                 Height = 20,
             };
-            // Here top is the last button's top, so adding height gives its bottom edge. The label
-            // placed there makes AutoScroll reach past the last button. With no printers, top
+            // Here top is the last button's top, so adding buttonHeight gives its bottom edge. The
+            // label placed there makes AutoScroll reach past the last button. With no printers, top
             // becomes 40.
-            top += height;
+            top += buttonHeight;
             bottom.Top = top;
-            msg.Controls.Add(bottom);
+            dialog.Controls.Add(bottom);
 
             // For three printers, the last top is 20 + 2*50 = 120 and top becomes 160, so the
             // height is 220. MinimumSize and MaximumSize clamp this value.
-            msg.Height = top + 60;
+            dialog.Height = top + 60;
 
-            msg.StartPosition = FormStartPosition.Manual;
-            var pf = FindForm();
-            Point p1 = new Point(pf.Location.X + (pf.Width - msg.Width) / 2, pf.Location.Y + (pf.Height - msg.Height) / 2);
+            dialog.StartPosition = FormStartPosition.Manual;
+            var ownerForm = FindForm();
+            Point location = new Point(ownerForm.Location.X + (ownerForm.Width - dialog.Width) / 2, ownerForm.Location.Y + (ownerForm.Height - dialog.Height) / 2);
             // The dialog is centred on the owner form but never placed above y = 40.
-            if (p1.Y < 40)
+            if (location.Y < 40)
             {
-                p1.Y = 40;
+                location.Y = 40;
             }
-            msg.Location = p1;
-            using (fontsub)
-            using (msg)
+            dialog.Location = location;
+            using (buttonFont)
+            using (dialog)
             {
-                if (msg.ShowDialog(this) == DialogResult.OK)
+                if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
                     // This returns null on cancel or close, so callers leave their label unchanged.
-                    return msg.Tag as string;
+                    return dialog.Tag as string;
                 }
             }
             return null;
