@@ -20,7 +20,7 @@ namespace WindowsPack.BaseControls
             format.LineAlignment = StringAlignment.Center;
         }
 
-        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        protected override void OnPaint(PaintEventArgs e)
         {
             var g = e.Graphics;
             UtilityHelper.SetGraphicsDefaultStyle(g);
@@ -32,16 +32,14 @@ namespace WindowsPack.BaseControls
                 base.OnPaint(e);
                 return;
             }
-            var name = Text.Substring(0, n);
-            var arr = Text.Substring(n);
-            var drawing = new System.Drawing.CharacterRange[arr.Length];
-            var regions = default(Region[]);
-            var regArr = new RectangleF[arr.Length];
+            var suffix = Text.Substring(n);
+            var ranges = new CharacterRange[suffix.Length];
+            var bounds = new RectangleF[suffix.Length];
 
-            for (int i = 0, index = n, length = arr.Length; i < length; i++)
+            for (int i = 0, index = n, length = suffix.Length; i < length; i++)
             {
-                // Ranges are indexes into the whole Text, not into arr, so they start at n.
-                drawing[i] = new CharacterRange(index, 1);
+                // Ranges are indexes into the whole Text, not into suffix, so they start at n.
+                ranges[i] = new CharacterRange(index, 1);
                 index++;
             }
 
@@ -53,10 +51,10 @@ namespace WindowsPack.BaseControls
             // The shared static format is mutated here, so every instance's ranges are overwritten
             // on each paint; painting stays on the UI thread. GDI+ measures at most 32 ranges at a
             // time, so a longer suffix is measured 32 characters at a time.
-            regions = new Region[drawing.Length];
-            for (int k = 0; k < drawing.Length; k += 32)
+            var regions = new Region[ranges.Length];
+            for (int k = 0; k < ranges.Length; k += 32)
             {
-                format.SetMeasurableCharacterRanges(drawing.Skip(k).Take(32).ToArray());
+                format.SetMeasurableCharacterRanges(ranges.Skip(k).Take(32).ToArray());
                 e.Graphics.MeasureCharacterRanges(Text, Font, rect, format).CopyTo(regions, k);
             }
 
@@ -66,11 +64,11 @@ namespace WindowsPack.BaseControls
 
             // Groups character bounds by line; a change in Y closes the current white patch and
             // starts a new one.
-            for (int i = 0; i < drawing.Length; i++)
+            for (int i = 0; i < ranges.Length; i++)
             {
                 var current = regions[i].GetBounds(g);
                 regions[i].Dispose();
-                regArr[i] = current;
+                bounds[i] = current;
                 if(i == 0)
                 {
                     start = current;
@@ -101,14 +99,14 @@ namespace WindowsPack.BaseControls
                 rectList.Add(new RectangleF(start.X - 2, start.Y, end.Right + 4, start.Height));
             }
 
-            foreach (var reg in rectList)
+            foreach (var patch in rectList)
             {
-                g.FillRectangle(Brushes.White, reg);
+                g.FillRectangle(Brushes.White, patch);
             }
             
-            for (int i = 0; i < drawing.Length; i++)
+            for (int i = 0; i < ranges.Length; i++)
             {
-                var rec = regArr[i];
+                var rec = bounds[i];
                 // Each red character is drawn at its measured top-left, over the white patch that
                 // hides the black text.
                 g.DrawString(Text[n + i].ToString(), Font, Brushes.Red, rec.X, rec.Y);
