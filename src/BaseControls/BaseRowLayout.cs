@@ -59,20 +59,20 @@ namespace WindowsPack.BaseControls
             if (DesignMode)
                 return;
             //两个类型 BasePanel 和 非BasePanel
-            foreach (var child in GetRowContainer().Controls)
+            foreach (Control child in GetRowContainer().Controls)
             {
                 // Children of a BasePanel report their own Name; any other child reports the row
                 // container's Name. Only one level inside a BasePanel is wired.
                 if (child is BasePanel)
                 {
-                    foreach (var go in ((Control)child).Controls)
+                    foreach (Control panelChild in child.Controls)
                     {
-                        ((Control)go).Click += baseButton_Click;
+                        panelChild.Click += baseButton_Click;
                     }
                 }
                 else
                 {
-                    ((Control)child).Click += labelButton_Click;
+                    child.Click += labelButton_Click;
                 }
             }
         }

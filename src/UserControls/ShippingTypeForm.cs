@@ -1,8 +1,8 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WindowsPack.Services;
 using WindowsPack.Services.Dto;
@@ -85,10 +85,10 @@ namespace WindowsPack.UserControls
                 type = type
             }, async data =>
             {
-                await System.Threading.Tasks.Task.FromResult(0);
+                await Task.FromResult(0);
                 // Set only inside the success callback, so a failed call leaves the dialog open
                 // for another attempt.
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }, null, true, true, null);
         }
