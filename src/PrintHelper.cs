@@ -105,9 +105,8 @@ namespace WindowsPack
                         }
                     }
                 }
-                // The non-short-circuit '|' makes no difference here, because both operands are
-                // plain bools. The frame is drawn when either flag is set.
-                if (this.DebugMode | drawRect)
+                // The frame is drawn when either flag is set.
+                if (this.DebugMode || drawRect)
                 {
                     g.DrawRectangle(Pens.Black, rect.X, rect.Y, rect.Width, rect.Height);
                 }
@@ -146,17 +145,17 @@ namespace WindowsPack
                     if (align == "center") { sf.Alignment = StringAlignment.Center; }
                     else if (align == "right") { sf.Alignment = StringAlignment.Far; }
                     else { sf.Alignment = StringAlignment.Near; }
-                    int Index = 0;
+                    int index = 0;
                     foreach (var text in texts)
                     {
-                        float top = this.Location.Y + Index * this.ColumnHeight;
+                        float top = this.Location.Y + index * this.ColumnHeight;
                         var rect = new RectangleF(x1, top, width, this.ColumnHeight);
                         PrintHelper.DrawString(this.g, text, this.font, this.brush, rect, sf);
                         if (DebugMode)
                         {
                             g.DrawRectangle(Pens.Black, rect.X, rect.Y, rect.Width, rect.Height);
                         }
-                        Index++;
+                        index++;
                     }
                     this.seekLeft += width;
                 }
@@ -329,7 +328,7 @@ namespace WindowsPack
                 button.Click += (s, e) => { ppd.DialogResult = DialogResult.OK; ppd.Close(); };
                 // Mono's preview leaves its own print controller on the document; the print needs its own back.
                 var printController = printDocument.PrintController;
-                if (DialogResult.OK != ppd.ShowDialog((IWin32Window)this.Owner))
+                if (DialogResult.OK != ppd.ShowDialog(this.Owner))
                 {
                     success = false;
                 }
@@ -558,7 +557,7 @@ namespace WindowsPack
                 button.Click += (s, e) => { ppd.DialogResult = DialogResult.OK; ppd.Close(); };
                 // Mono's preview leaves its own print controller on the document; the print needs its own back.
                 var printController = printDocument.PrintController;
-                if (DialogResult.OK != ppd.ShowDialog((IWin32Window)this.Owner))
+                if (DialogResult.OK != ppd.ShowDialog(this.Owner))
                 {
                     success = false;
                 }
@@ -864,7 +863,7 @@ namespace WindowsPack
                 button.Click += (s, e) => { ppd.DialogResult = DialogResult.OK; ppd.Close(); };
                 // Mono's preview leaves its own print controller on the document; the print needs its own back.
                 var printController = printDocument.PrintController;
-                if (DialogResult.OK != ppd.ShowDialog((IWin32Window)this.Owner))
+                if (DialogResult.OK != ppd.ShowDialog(this.Owner))
                 {
                     success = false;
                 }
@@ -1158,7 +1157,7 @@ namespace WindowsPack
                 button.Click += (s, e) => { ppd.DialogResult = DialogResult.OK; ppd.Close(); };
                 // Mono's preview leaves its own print controller on the document; the print needs its own back.
                 var printController = printDocument.PrintController;
-                if (DialogResult.OK != ppd.ShowDialog((IWin32Window)this.Owner))
+                if (DialogResult.OK != ppd.ShowDialog(this.Owner))
                 {
                     success = false;
                 }
