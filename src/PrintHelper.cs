@@ -645,7 +645,7 @@ namespace WindowsPack
                                         // gives an empty string. Decimals go through
                                         // DisplayAsNormal, and anything else goes through string
                                         // concatenation, so a null value also becomes "".
-                                        Func<string, string> func = (string key) =>
+                                        Func<string, string> mailField = (string key) =>
                                         {
                                             var result = string.Empty;
                                             if (package.MailDict.ContainsKey(key))
@@ -660,7 +660,7 @@ namespace WindowsPack
                                         drawable.ColumnHeight = PrintHelper.fromMM(5);
                                         drawable.font = font;
                                         drawable.brush = brush;
-                                        int line = 5;
+                                        int textPadding = 5;
                                         // DrawAreaMM adds Location to every x and y. All the y
                                         // values below (10, 25, 35 …) are therefore millimetres
                                         // from this origin, not from the page edge.
@@ -673,30 +673,30 @@ namespace WindowsPack
                                         drawable.DrawAreaMM(0, 10, mm_width, 15, null, null, null, true);
 
                                         // 上区
-                                        Font font3;
-                                        var bigchar = func("markDestination");
-                                        if (bigchar.Length < 6)
+                                        Font routingFont;
+                                        var routingText = mailField("markDestination");
+                                        if (routingText.Length < 6)
                                         {
-                                            font3 = new Font("宋体", PrintHelper.fromMM(6), FontStyle.Bold);
+                                            routingFont = new Font("宋体", PrintHelper.fromMM(6), FontStyle.Bold);
                                         }
-                                        else if (bigchar.Length < 8)
+                                        else if (routingText.Length < 8)
                                         {
-                                            font3 = new Font("宋体", PrintHelper.fromMM(5), FontStyle.Bold);
+                                            routingFont = new Font("宋体", PrintHelper.fromMM(5), FontStyle.Bold);
                                         }
-                                        else if (bigchar.Length < 14)
+                                        else if (routingText.Length < 14)
                                         {
-                                            font3 = new Font("宋体", PrintHelper.fromMM(3), FontStyle.Bold);
+                                            routingFont = new Font("宋体", PrintHelper.fromMM(3), FontStyle.Bold);
                                         }
                                         else
                                         {
-                                            font3 = new Font("宋体", PrintHelper.fromMM(2), FontStyle.Bold);
+                                            routingFont = new Font("宋体", PrintHelper.fromMM(2), FontStyle.Bold);
                                         }
-                                        // The last argument, line = 5, is text padding. It is
-                                        // added on the left and taken off both sides of the box,
-                                        // so the text has a 5-unit inset.
-                                        drawable.DrawAreaMM(0, 10, mm_middle_left, 15, "left-middle", bigchar, font3, false, line);
-                                        drawable.DrawAreaMM(mm_middle_left, 10, mm_middle_left, 15, "right-middle", func("sortingCode"), new Font("宋体", PrintHelper.fromMM(6), FontStyle.Bold), false);
-                                        drawable.DrawAreaMM(0, 25, mm_width, 10, "left-middle", func("pkgCode"), new Font("宋体", PrintHelper.fromMM(4), FontStyle.Bold), true, line);
+                                        // The last argument, textPadding = 5, is added on the
+                                        // left and taken off both sides of the box, so the text
+                                        // has a 5-unit inset.
+                                        drawable.DrawAreaMM(0, 10, mm_middle_left, 15, "left-middle", routingText, routingFont, false, textPadding);
+                                        drawable.DrawAreaMM(mm_middle_left, 10, mm_middle_left, 15, "right-middle", mailField("sortingCode"), new Font("宋体", PrintHelper.fromMM(6), FontStyle.Bold), false);
+                                        drawable.DrawAreaMM(0, 25, mm_width, 10, "left-middle", mailField("pkgCode"), new Font("宋体", PrintHelper.fromMM(4), FontStyle.Bold), true, textPadding);
 
                                         // 收件区
                                         drawable.DrawAreaMM(0, 35, 5, 20, "center-middle", "收件", new Font("宋体", PrintHelper.fromMM(2), FontStyle.Regular), true);
@@ -709,14 +709,14 @@ namespace WindowsPack
                                         else { phone = this.Data.ContactMobile; }
                                         drawable.DrawAreaMM(5, 35, mm_width - 5, 20, "left-middle", 
                                             string.Format("收件: {0}\n电话: {1}\n地址: {2}\n", this.Data.ContactPerson, phone, this.Data.ReceiveFullAddress), 
-                                            new Font("宋体", PrintHelper.fromMM(3), FontStyle.Regular), false, line);
+                                            new Font("宋体", PrintHelper.fromMM(3), FontStyle.Regular), false, textPadding);
 
                                         // 寄件区
                                         drawable.DrawAreaMM(0, 55, 5, 12, "center-middle", "寄件", new Font("宋体", PrintHelper.fromMM(2), FontStyle.Regular), true);
                                         drawable.DrawAreaMM(5, 55, mm_width - 5, 12, null, null, null, true);
                                         drawable.DrawAreaMM(5, 55, mm_width - 5, 12, "left-middle",
                                             string.Format("{0} 电话: {1}\n地址: {2}\n", this.Data.SendPerson, this.Data.SendMobile, this.Data.SendFullAddress),
-                                            new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, line);
+                                            new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, textPadding);
 
                                         // 取件码
                                         drawable.DrawAreaMM(0, 67, mm_width, 23, null, null, null, true);
@@ -725,21 +725,21 @@ namespace WindowsPack
                                         // centred in the 23 mm band. The vertical offset is (23 -
                                         // 18) / 2 = 2, an integer division, so it is 2 mm and not
                                         // 2.5 mm.
-                                        var barHeight = 23;
+                                        var bandHeight = 23;
                                         var barWidth = 65;
-                                        var barHeight2 = 18;
-                                        using (Image image = Barcode.DoEncode(TYPE.CODE128, package.MailNo, true, barWidth * 4, barHeight2 * 4))
+                                        var barHeight = 18;
+                                        using (Image image = Barcode.DoEncode(TYPE.CODE128, package.MailNo, true, barWidth * 4, barHeight * 4))
                                         {
-                                            g.DrawImage(image, fromMM((mm_width - barWidth) / 2 + drawable.Location.X), fromMM((barHeight - barHeight2) / 2 + 67 + drawable.Location.Y), fromMM(barWidth), fromMM(barHeight2));
+                                            g.DrawImage(image, fromMM((mm_width - barWidth) / 2 + drawable.Location.X), fromMM((bandHeight - barHeight) / 2 + 67 + drawable.Location.Y), fromMM(barWidth), fromMM(barHeight));
                                         }
                                         // 快件送达
                                         drawable.DrawAreaMM(0, 90, (mm_width - 20) / 2, 20, null, null, null, true);
                                         drawable.DrawAreaMM(0, 90, (mm_width - 20) / 2, 20, "left-middle",
                                             "快件送达收件人地址，经收件人或收件人（寄件人）允许的代理人签字，视为送达，您的签字代表您已经收此包裹，并已确认商品信息无误、包装完好、没有划痕、破损等表面质量问题。",
-                                            new Font("宋体", PrintHelper.fromMM(1.61f), FontStyle.Regular), false, line);
+                                            new Font("宋体", PrintHelper.fromMM(1.61f), FontStyle.Regular), false, textPadding);
                                         drawable.DrawAreaMM((mm_width - 20) / 2, 90, (mm_width - 20) / 2, 20, null, null, null, true);
                                         drawable.DrawAreaMM((mm_width - 20) / 2, 90, (mm_width - 20) / 2, 20, "left-middle",
-                                            "签收人:\n\n时间:", new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, line);
+                                            "签收人:\n\n时间:", new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, textPadding);
                                         // 二维码
                                         drawable.DrawAreaMM(mm_width - 20, 90, 20, 20, null, null, null, true);
                                         using (Image image = qr_logo(no))
@@ -752,16 +752,16 @@ namespace WindowsPack
                                         // 百世小区
                                         drawable.Location = new PointF(mm_left, 108);
                                         {
-                                            var smallBarHeight = 20;
+                                            var smallBandHeight = 20;
                                             var smallBarWidth = 60;
-                                            var smallBarHeight2 = 14;
+                                            var smallBarHeight = 14;
                                             // The lower section repeats the parcel's MailNo
                                             // barcode, scaled down, in its top-right corner. The
                                             // bottom barcode further on encodes the internal order
                                             // code (no) instead.
-                                            using (Image image = Barcode.DoEncode(TYPE.CODE128, package.MailNo, true, smallBarWidth * 4, smallBarHeight2 * 4))
+                                            using (Image image = Barcode.DoEncode(TYPE.CODE128, package.MailNo, true, smallBarWidth * 4, smallBarHeight * 4))
                                             {
-                                                g.DrawImage(image, fromMM(mm_right - smallBarWidth + drawable.Location.X - 2), fromMM((smallBarHeight - smallBarHeight2) / 2 - 2 + drawable.Location.Y), fromMM(smallBarWidth), fromMM(smallBarHeight2));
+                                                g.DrawImage(image, fromMM(mm_right - smallBarWidth + drawable.Location.X - 2), fromMM((smallBandHeight - smallBarHeight) / 2 - 2 + drawable.Location.Y), fromMM(smallBarWidth), fromMM(smallBarHeight));
                                             }
                                             // 第一区
                                             {
@@ -769,22 +769,22 @@ namespace WindowsPack
                                                 drawable.DrawAreaMM(5, 15, mm_width - 5, 15, null, null, null, true);
                                                 drawable.DrawAreaMM(5, 15, mm_width - 5, 15, "left-middle",
                                                     string.Format("收件: {0}\n电话: {1}\n地址: {2}\n", this.Data.ContactPerson, this.Data.ContactMobile, this.Data.ReceiveFullAddress),
-                                                    new Font("宋体", PrintHelper.fromMM(2.6f), FontStyle.Regular), false, line);
+                                                    new Font("宋体", PrintHelper.fromMM(2.6f), FontStyle.Regular), false, textPadding);
                                             }
                                             // 第二区
                                             drawable.DrawAreaMM(0, 30, 5, 15, "center-middle", "寄件", new Font("宋体", PrintHelper.fromMM(2), FontStyle.Regular), true);
                                             drawable.DrawAreaMM(5, 30, mm_width - 5, 15, null, null, null, true);
                                             drawable.DrawAreaMM(5, 30, mm_width - 5, 15, "left-middle",
                                                 string.Format("{0} 电话: {1}\n地址: {2}\n", this.Data.SendPerson, this.Data.SendMobile, this.Data.SendFullAddress),
-                                                new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, line);
+                                                new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, textPadding);
                                             // 取件码
                                             drawable.DrawAreaMM(0, 45, mm_width, 23, null, null, null, true);
-                                            var codeBarHeight = 23;
+                                            var codeBandHeight = 23;
                                             var codeBarWidth = 65;
-                                            var codeBarHeight2 = 18;
-                                            using (Image image = Barcode.DoEncode(TYPE.CODE128, no, true, codeBarWidth * 4, codeBarHeight2 * 4))
+                                            var codeBarHeight = 18;
+                                            using (Image image = Barcode.DoEncode(TYPE.CODE128, no, true, codeBarWidth * 4, codeBarHeight * 4))
                                             {
-                                                g.DrawImage(image, fromMM((mm_width - codeBarWidth) / 2 + drawable.Location.X), fromMM(((codeBarHeight - codeBarHeight2) / 2) + 45 + drawable.Location.Y), fromMM(codeBarWidth), fromMM(codeBarHeight2));
+                                                g.DrawImage(image, fromMM((mm_width - codeBarWidth) / 2 + drawable.Location.X), fromMM(((codeBandHeight - codeBarHeight) / 2) + 45 + drawable.Location.Y), fromMM(codeBarWidth), fromMM(codeBarHeight));
                                             }
                                         }
                                     }
@@ -941,7 +941,7 @@ namespace WindowsPack
                                         var package = this.Data.Packages[pageIndex - 1];
                                         var no = this.Data.No + "#" + this.pageIndex;
 
-                                        Func<string, string> func = (string key) =>
+                                        Func<string, string> mailField = (string key) =>
                                         {
                                             var result = string.Empty;
                                             if (package.MailDict.ContainsKey(key))
@@ -962,35 +962,35 @@ namespace WindowsPack
                                         // DrawAreaMM.
                                         int left = 2;
                                         int top = 9;
-                                        int line = 5;
+                                        int textPadding = 5;
                                         drawable.Location = new PointF(mm_left + left, mm_top + top);
 
                                         drawable.DrawAreaMM(0, 10, mm_width, 15, null, null, null, true);
 
                                         // 上区
-                                        Font font3;
+                                        Font routingFont;
                                         // Reads the large routing text from this layout's own
                                         // MailDict key. The courier layouts use different key
                                         // names for this field.
-                                        var bigchar = func("bigchar");
-                                        if (bigchar.Length < 6)
+                                        var routingText = mailField("bigchar");
+                                        if (routingText.Length < 6)
                                         {
-                                            font3 = new Font("宋体", PrintHelper.fromMM(8), FontStyle.Bold);
+                                            routingFont = new Font("宋体", PrintHelper.fromMM(8), FontStyle.Bold);
                                         }
-                                        else if (bigchar.Length < 8)
+                                        else if (routingText.Length < 8)
                                         {
-                                            font3 = new Font("宋体", PrintHelper.fromMM(7), FontStyle.Bold);
+                                            routingFont = new Font("宋体", PrintHelper.fromMM(7), FontStyle.Bold);
                                         }
-                                        else if (bigchar.Length < 14)
+                                        else if (routingText.Length < 14)
                                         {
-                                            font3 = new Font("宋体", PrintHelper.fromMM(5), FontStyle.Bold);
+                                            routingFont = new Font("宋体", PrintHelper.fromMM(5), FontStyle.Bold);
                                         }
                                         else
                                         {
-                                            font3 = new Font("宋体", PrintHelper.fromMM(3), FontStyle.Bold);
+                                            routingFont = new Font("宋体", PrintHelper.fromMM(3), FontStyle.Bold);
                                         }
-                                        drawable.DrawAreaMM(0, 10, mm_width, 15, "left-middle", bigchar, font3, false, line);
-                                        drawable.DrawAreaMM(0, 25, mm_width, 10, "left-middle", func("packageName"), new Font("宋体", PrintHelper.fromMM(4), FontStyle.Bold), true, line);
+                                        drawable.DrawAreaMM(0, 10, mm_width, 15, "left-middle", routingText, routingFont, false, textPadding);
+                                        drawable.DrawAreaMM(0, 25, mm_width, 10, "left-middle", mailField("packageName"), new Font("宋体", PrintHelper.fromMM(4), FontStyle.Bold), true, textPadding);
                                         drawable.DrawAreaMM(0, 25, mm_width, 10, null, null, null, true);
 
                                         // 收件区
@@ -1001,34 +1001,34 @@ namespace WindowsPack
                                         else { phone = this.Data.ContactMobile; }
                                         drawable.DrawAreaMM(5, 35, mm_width - 5, 20, "left-middle",
                                             string.Format("{0} {1}\n{2}\n", this.Data.ContactPerson, phone, this.Data.ReceiveFullAddress),
-                                            new Font("宋体", PrintHelper.fromMM(3), FontStyle.Regular), false, line);
+                                            new Font("宋体", PrintHelper.fromMM(3), FontStyle.Regular), false, textPadding);
 
                                         // 寄件区
                                         drawable.DrawAreaMM(0, 55, 5, 12, "center-middle", "寄件", new Font("宋体", PrintHelper.fromMM(2), FontStyle.Regular), true);
                                         drawable.DrawAreaMM(5, 55, mm_width - 5, 12, null, null, null, true);
                                         drawable.DrawAreaMM(5, 55, mm_width - 5, 12, "left-middle",
                                             string.Format("{0} {1}\n{2}\n", this.Data.SendPerson, this.Data.SendMobile, this.Data.SendFullAddress),
-                                            new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, line);
+                                            new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, textPadding);
 
                                         // 取件码
                                         drawable.DrawAreaMM(0, 67, mm_width, 23, null, null, null, true);
-                                        var barHeight = 23;
+                                        var bandHeight = 23;
                                         var barWidth = 65;
-                                        var barHeight2 = 18;
-                                        using (Image image = Barcode.DoEncode(TYPE.CODE128, package.MailNo, true, barWidth * 4, barHeight2 * 4))
+                                        var barHeight = 18;
+                                        using (Image image = Barcode.DoEncode(TYPE.CODE128, package.MailNo, true, barWidth * 4, barHeight * 4))
                                         {
-                                            g.DrawImage(image, fromMM((mm_width - barWidth) / 2 + drawable.Location.X), fromMM((barHeight - barHeight2) / 2 + 67 + drawable.Location.Y), fromMM(barWidth), fromMM(barHeight2));
+                                            g.DrawImage(image, fromMM((mm_width - barWidth) / 2 + drawable.Location.X), fromMM((bandHeight - barHeight) / 2 + 67 + drawable.Location.Y), fromMM(barWidth), fromMM(barHeight));
                                         }
                                         // 快件送达
                                         drawable.DrawAreaMM(0, 90, (mm_width - 20) / 2, 20, null, null, null, true);
                                         drawable.DrawAreaMM(0, 90, (mm_width - 20) / 2, 20, "left-middle",
                                             "快件送达收件人地址，经收件人或收件人（寄件人）允许的代理人签字，视为送达，您的签字代表您已经收此包裹，并已确认商品信息无误、包装完好、没有划痕、破损等表面质量问题。",
-                                            new Font("宋体", PrintHelper.fromMM(1.61f), FontStyle.Regular), false, line);
+                                            new Font("宋体", PrintHelper.fromMM(1.61f), FontStyle.Regular), false, textPadding);
                                         drawable.DrawAreaMM((mm_width - 20) / 2, 90, (mm_width - 20) / 2, 20, null, null, null, true);
                                         // This text box starts at y = 91, 1 mm below its frame
                                         // drawn at 90.
                                         drawable.DrawAreaMM((mm_width - 20) / 2, 91, (mm_width - 20) / 2, 20, "left-middle",
-                                            "内件商品: 化妆品\n\n签收人:\n\n时间:", new Font("宋体", PrintHelper.fromMM(2.2f), FontStyle.Regular), false, line);
+                                            "内件商品: 化妆品\n\n签收人:\n\n时间:", new Font("宋体", PrintHelper.fromMM(2.2f), FontStyle.Regular), false, textPadding);
                                         // 二维码
                                         drawable.DrawAreaMM(mm_width - 20, 90, 20, 20, null, null, null, true);
                                         using (Image image = qr_logo(no))
@@ -1042,12 +1042,12 @@ namespace WindowsPack
                                         // 小区
                                         drawable.Location = new PointF(mm_left + left, mm_top + top + 116);
                                         {
-                                            var smallBarHeight = 20;
+                                            var smallBandHeight = 20;
                                             var smallBarWidth = 60;
-                                            var smallBarHeight2 = 14;
-                                            using (Image image = Barcode.DoEncode(TYPE.CODE128, package.MailNo, true, smallBarWidth * 4, smallBarHeight2 * 4))
+                                            var smallBarHeight = 14;
+                                            using (Image image = Barcode.DoEncode(TYPE.CODE128, package.MailNo, true, smallBarWidth * 4, smallBarHeight * 4))
                                             {
-                                                g.DrawImage(image, fromMM(mm_right - smallBarWidth + drawable.Location.X - 2), fromMM((smallBarHeight - smallBarHeight2) / 2 - 2 + drawable.Location.Y), fromMM(smallBarWidth), fromMM(smallBarHeight2));
+                                                g.DrawImage(image, fromMM(mm_right - smallBarWidth + drawable.Location.X - 2), fromMM((smallBandHeight - smallBarHeight) / 2 - 2 + drawable.Location.Y), fromMM(smallBarWidth), fromMM(smallBarHeight));
                                             }
                                             // 第一区
                                             {
@@ -1055,22 +1055,22 @@ namespace WindowsPack
                                                 drawable.DrawAreaMM(5, 15, mm_width - 5, 14, null, null, null, true);
                                                 drawable.DrawAreaMM(5, 15, mm_width - 5, 14, "left-middle",
                                                     string.Format("{0} {1}\n{2}\n", this.Data.ContactPerson, this.Data.ContactMobile, this.Data.ReceiveFullAddress),
-                                                    new Font("宋体", PrintHelper.fromMM(2.6f), FontStyle.Regular), false, line);
+                                                    new Font("宋体", PrintHelper.fromMM(2.6f), FontStyle.Regular), false, textPadding);
                                             }
                                             // 第二区
                                             drawable.DrawAreaMM(0, 29, 5, 12, "center-middle", "寄件", new Font("宋体", PrintHelper.fromMM(2), FontStyle.Regular), true);
                                             drawable.DrawAreaMM(5, 29, mm_width - 5, 12, null, null, null, true);
                                             drawable.DrawAreaMM(5, 29, mm_width - 5, 12, "left-middle",
                                                 string.Format("{0} {1}\n{2}\n", this.Data.SendPerson, this.Data.SendMobile, this.Data.SendFullAddress),
-                                                new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, line);
+                                                new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, textPadding);
                                             // 取件码
                                             drawable.DrawAreaMM(0, 41, mm_width, 23, null, null, null, true);
-                                            var codeBarHeight = 23;
+                                            var codeBandHeight = 23;
                                             var codeBarWidth = 65;
-                                            var codeBarHeight2 = 18;
-                                            using (Image image = Barcode.DoEncode(TYPE.CODE128, no, true, codeBarWidth * 4, codeBarHeight2 * 4))
+                                            var codeBarHeight = 18;
+                                            using (Image image = Barcode.DoEncode(TYPE.CODE128, no, true, codeBarWidth * 4, codeBarHeight * 4))
                                             {
-                                                g.DrawImage(image, fromMM((mm_width - codeBarWidth) / 2 + drawable.Location.X), fromMM(((codeBarHeight - codeBarHeight2) / 2) + 41 + drawable.Location.Y), fromMM(codeBarWidth), fromMM(codeBarHeight2));
+                                                g.DrawImage(image, fromMM((mm_width - codeBarWidth) / 2 + drawable.Location.X), fromMM(((codeBandHeight - codeBarHeight) / 2) + 41 + drawable.Location.Y), fromMM(codeBarWidth), fromMM(codeBarHeight));
                                             }
                                         }
                                     }
