@@ -1187,8 +1187,8 @@ namespace WindowsPack
                 // Rows per page. pageCount rounds up; for example, 23 items give ceil(23 / 10) = 3
                 // pages. With no items pageCount is 0, and the >= check below still ends the job
                 // after one page.
-                double PageCount = 10;
-                var pageCount = (int)Math.Ceiling(this.Data.PrintItems.Count / PageCount);
+                const int rowsPerPage = 10;
+                var pageCount = (int)Math.Ceiling(this.Data.PrintItems.Count / (double)rowsPerPage);
                 var debugMode = this.pageIndex == 1;
                 var fontSize = 2.4f;
                 var g = e.Graphics;
@@ -1241,11 +1241,10 @@ namespace WindowsPack
                                         UtilityHelper.Log("mm_bottom:" + mm_bottom);
                                         UtilityHelper.Log("mm_middle_top:" + (mm_top + mm_height / 2));
                                     }
-                                    // Despite its name, isTenant1 is true whenever the order's
-                                    // template is anything other than AllFields, including when it
-                                    // is not set. It decides whether the price columns and money
-                                    // totals are printed.
-                                    var isTenant1 = this.Data.PrintTemplate == null || this.Data.PrintTemplate != (int)PrintTemplate.AllFields;
+                                    // The price columns and money totals are printed whenever the
+                                    // order's template is anything other than AllFields, including
+                                    // when it is not set.
+                                    var printPrices = this.Data.PrintTemplate != (int)PrintTemplate.AllFields;
                                     var debug = false;
                                     {
                                         // 本页面内容
@@ -1257,13 +1256,13 @@ namespace WindowsPack
                                         drawable.DebugMode = debug;
                                         // Selects the slice for the current page. For example,
                                         // page 3 with 10 rows takes items 20 to 29.
-                                        var pageItems = this.Data.PrintItems.Skip((pageIndex - 1) * (int)PageCount).Take((int)PageCount);
+                                        var pageItems = this.Data.PrintItems.Skip((pageIndex - 1) * rowsPerPage).Take(rowsPerPage);
                                         drawable.DrawColumn(PrintHelper.fromMM(26), "center", pageItems.Select(a => a.ProductNo));
                                         drawable.DrawColumn(PrintHelper.fromMM(61), "left", pageItems.Select(a => a.ProductName));
                                         drawable.DrawColumn(PrintHelper.fromMM(33), "center", pageItems.Select(a => a.ProductSpecText));
                                         drawable.DrawColumn(PrintHelper.fromMM(14), "center", pageItems.Select(a => a.Quantity.DisplayAsNormal()));
                                         drawable.DrawColumn(PrintHelper.fromMM(11), "center", pageItems.Select(a => a.ProductUnitText));
-                                        if (isTenant1)
+                                        if (printPrices)
                                         {
                                             drawable.DrawColumn(PrintHelper.fromMM(19), "center", pageItems.Select(a => a.SalePrice.DisplayAsMoney()));
                                             // Line amounts are computed from price times quantity
@@ -1273,40 +1272,40 @@ namespace WindowsPack
                                             drawable.DrawColumn(PrintHelper.fromMM(20), "center", pageItems.Select(a => (a.DealPrice * a.Quantity).DisplayAsMoney()));
                                         }
                                         // 上区
-                                        var drawable1 = new DrawableArea(g);
-                                        drawable1.ColumnHeight = PrintHelper.fromMM(5);
+                                        var area = new DrawableArea(g);
+                                        area.ColumnHeight = PrintHelper.fromMM(5);
                                         // The header uses 5 mm of vertical offset. Every DrawArea
                                         // y below is added to it together with PaddingTop.
-                                        drawable1.Location = new PointF(PrintHelper.fromMM(0), PrintHelper.fromMM(5));
-                                        drawable1.font = font;
-                                        drawable1.brush = brush;
-                                        drawable1.DebugMode = debug;
-                                        drawable1.DrawArea(PrintHelper.fromMM(170), PrintHelper.fromMM(3), PrintHelper.fromMM(40), "left", this.Data.No);
-                                        drawable1.DrawArea(PrintHelper.fromMM(15), PrintHelper.fromMM(16) + 0, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("业务部门"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(15), PrintHelper.fromMM(16) + drawable1.ColumnHeight, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("业务顾问"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(60), PrintHelper.fromMM(16) + 0, PrintHelper.fromMM(25), "left", Data.WantDateDisplay);
-                                        drawable1.DrawArea(PrintHelper.fromMM(60), PrintHelper.fromMM(16) + drawable1.ColumnHeight, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("出货仓库"));
-                                        if (isTenant1)
+                                        area.Location = new PointF(PrintHelper.fromMM(0), PrintHelper.fromMM(5));
+                                        area.font = font;
+                                        area.brush = brush;
+                                        area.DebugMode = debug;
+                                        area.DrawArea(PrintHelper.fromMM(170), PrintHelper.fromMM(3), PrintHelper.fromMM(40), "left", this.Data.No);
+                                        area.DrawArea(PrintHelper.fromMM(15), PrintHelper.fromMM(16) + 0, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("业务部门"));
+                                        area.DrawArea(PrintHelper.fromMM(15), PrintHelper.fromMM(16) + area.ColumnHeight, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("业务顾问"));
+                                        area.DrawArea(PrintHelper.fromMM(60), PrintHelper.fromMM(16) + 0, PrintHelper.fromMM(25), "left", Data.WantDateDisplay);
+                                        area.DrawArea(PrintHelper.fromMM(60), PrintHelper.fromMM(16) + area.ColumnHeight, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("出货仓库"));
+                                        if (printPrices)
                                         {
-                                            drawable1.DrawArea(PrintHelper.fromMM(105), PrintHelper.fromMM(16) + 0, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("已付定金"));
-                                            drawable1.DrawArea(PrintHelper.fromMM(105), PrintHelper.fromMM(16) + drawable1.ColumnHeight, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("剩余尾款"));
+                                            area.DrawArea(PrintHelper.fromMM(105), PrintHelper.fromMM(16) + 0, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("已付定金"));
+                                            area.DrawArea(PrintHelper.fromMM(105), PrintHelper.fromMM(16) + area.ColumnHeight, PrintHelper.fromMM(25), "left", this.Data.GetExtendedValue("剩余尾款"));
                                         }
                                         // The page count is printed on every page and uses the
                                         // same ceiling as the paging logic, so "page n of m"
                                         // matches the pages actually produced.
-                                        drawable1.DrawArea(PrintHelper.fromMM(155), PrintHelper.fromMM(16) + 0, PrintHelper.fromMM(50), "left", string.Format("第{0}页  共{1}页  {2}", pageIndex, pageCount, this.Data.PayTypeDisplay));
-                                        drawable1.DrawArea(PrintHelper.fromMM(155), PrintHelper.fromMM(16) + drawable1.ColumnHeight, PrintHelper.fromMM(50), "left", this.Data.PackageCount + "个包裹");
+                                        area.DrawArea(PrintHelper.fromMM(155), PrintHelper.fromMM(16) + 0, PrintHelper.fromMM(50), "left", string.Format("第{0}页  共{1}页  {2}", pageIndex, pageCount, this.Data.PayTypeDisplay));
+                                        area.DrawArea(PrintHelper.fromMM(155), PrintHelper.fromMM(16) + area.ColumnHeight, PrintHelper.fromMM(50), "left", this.Data.PackageCount + "个包裹");
 
-                                        drawable1.DrawArea(PrintHelper.fromMM(47), PrintHelper.fromMM(28) + 0, PrintHelper.fromMM(40), "left", this.Data.GetExtendedValue("客户编码"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(47), PrintHelper.fromMM(28) + drawable1.ColumnHeight, PrintHelper.fromMM(40), "left", this.Data.ContactMobile);
+                                        area.DrawArea(PrintHelper.fromMM(47), PrintHelper.fromMM(28) + 0, PrintHelper.fromMM(40), "left", this.Data.GetExtendedValue("客户编码"));
+                                        area.DrawArea(PrintHelper.fromMM(47), PrintHelper.fromMM(28) + area.ColumnHeight, PrintHelper.fromMM(40), "left", this.Data.ContactMobile);
 
-                                        drawable1.DrawArea(PrintHelper.fromMM(90), PrintHelper.fromMM(28) + 0, PrintHelper.fromMM(90), "center", this.Data.ClientName);
-                                        drawable1.DrawArea(PrintHelper.fromMM(115), PrintHelper.fromMM(28) + drawable1.ColumnHeight, PrintHelper.fromMM(85), "left", this.Data.ReceiveFullAddress);
-                                        drawable1.DrawArea(PrintHelper.fromMM(184), PrintHelper.fromMM(28) + 0, PrintHelper.fromMM(20), "left", this.Data.ContactPerson);
+                                        area.DrawArea(PrintHelper.fromMM(90), PrintHelper.fromMM(28) + 0, PrintHelper.fromMM(90), "center", this.Data.ClientName);
+                                        area.DrawArea(PrintHelper.fromMM(115), PrintHelper.fromMM(28) + area.ColumnHeight, PrintHelper.fromMM(85), "left", this.Data.ReceiveFullAddress);
+                                        area.DrawArea(PrintHelper.fromMM(184), PrintHelper.fromMM(28) + 0, PrintHelper.fromMM(20), "left", this.Data.ContactPerson);
 
 
                                         // 下区
-                                        if (isTenant1)
+                                        if (printPrices)
                                         {
                                             // A missing or non-numeric freight value leaves
                                             // deliveryFee at 0 after TryParse, so it adds nothing
@@ -1317,14 +1316,14 @@ namespace WindowsPack
                                             // freight, not just this page's rows, so every page
                                             // prints the same total in figures and in capitals.
                                             var totalAmount = this.Data.PrintItems.Sum(a => a.DealPrice * a.Quantity) + deliveryFee;
-                                            drawable1.DrawArea(PrintHelper.fromMM(25), PrintHelper.fromMM(96) + 0, PrintHelper.fromMM(100), "left", MoneyToChinese(totalAmount));
+                                            area.DrawArea(PrintHelper.fromMM(25), PrintHelper.fromMM(96) + 0, PrintHelper.fromMM(100), "left", MoneyToChinese(totalAmount));
                                             var total = totalAmount.DisplayAsMoney();
                                             if (deliveryFee > 0) { total += " (含" + deliveryFee.DisplayAsNormal() + "元运费)"; }
-                                            drawable1.DrawArea(PrintHelper.fromMM(164), PrintHelper.fromMM(96) + 0, PrintHelper.fromMM(40), "center", total);
+                                            area.DrawArea(PrintHelper.fromMM(164), PrintHelper.fromMM(96) + 0, PrintHelper.fromMM(40), "center", total);
                                         }
-                                        drawable1.DrawArea(PrintHelper.fromMM(25), PrintHelper.fromMM(96) + drawable1.ColumnHeight, PrintHelper.fromMM(170), "left", this.Data.GetExtendedValue("备注"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(25), PrintHelper.fromMM(96) + drawable1.ColumnHeight * 2, PrintHelper.fromMM(40), "left", this.Data.GetExtendedValue("服务专线"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(5), PrintHelper.fromMM(114) + 0, PrintHelper.fromMM(20), "left", this.Data.GetExtendedValue("开单"));
+                                        area.DrawArea(PrintHelper.fromMM(25), PrintHelper.fromMM(96) + area.ColumnHeight, PrintHelper.fromMM(170), "left", this.Data.GetExtendedValue("备注"));
+                                        area.DrawArea(PrintHelper.fromMM(25), PrintHelper.fromMM(96) + area.ColumnHeight * 2, PrintHelper.fromMM(40), "left", this.Data.GetExtendedValue("服务专线"));
+                                        area.DrawArea(PrintHelper.fromMM(5), PrintHelper.fromMM(114) + 0, PrintHelper.fromMM(20), "left", this.Data.GetExtendedValue("开单"));
                                     }
                                 }
                             }
@@ -1359,8 +1358,8 @@ namespace WindowsPack
         {
             try
             {
-                double PageCount = 15;
-                var pageCount = (int)Math.Ceiling(this.Data.PrintItems.Count / PageCount);
+                const int rowsPerPage = 15;
+                var pageCount = (int)Math.Ceiling(this.Data.PrintItems.Count / (double)rowsPerPage);
                 var debugMode = this.pageIndex == 1;
                 var fontSize = 2.4f;
                 var g = e.Graphics;
@@ -1413,50 +1412,50 @@ namespace WindowsPack
                                         UtilityHelper.Log("mm_bottom:" + mm_bottom);
                                         UtilityHelper.Log("mm_middle_top:" + (mm_top + mm_height / 2));
                                     }
-                                    var isTenant1 = this.Data.PrintTemplate == null || this.Data.PrintTemplate != (int)PrintTemplate.AllFields;
-                                    var showPreviewBackground = false;
+                                    var printPrices = this.Data.PrintTemplate != (int)PrintTemplate.AllFields;
+                                    var debug = false;
                                     // 表格区
                                     var drawable = new DrawableTable(g);
                                     drawable.ColumnHeight = PrintHelper.fromMM(5);
                                     drawable.Location = new PointF(PrintHelper.fromMM(15), PrintHelper.fromMM(30));
                                     drawable.font = font;
                                     drawable.brush = brush;
-                                    drawable.DebugMode = showPreviewBackground;
+                                    drawable.DebugMode = debug;
                                     // Page n takes rows (n - 1) * 15 to n * 15 - 1. For example,
                                     // 32 items make 3 pages, and the last page holds 2 rows.
-                                    var pageItems = this.Data.PrintItems.Skip((pageIndex - 1) * (int)PageCount).Take((int)PageCount);
+                                    var pageItems = this.Data.PrintItems.Skip((pageIndex - 1) * rowsPerPage).Take(rowsPerPage);
                                     // Product number and name share one 112 mm column as
                                     // "[No]Name". NoWrap means text that is too long is cut off at
                                     // the column edge, not wrapped.
                                     drawable.DrawColumn(PrintHelper.fromMM(112), "left", pageItems.Select(a => "[" + a.ProductNo + "]" + a.ProductName));
                                     drawable.DrawColumn(PrintHelper.fromMM(13), "center", pageItems.Select(a => a.ProductUnitText));
                                     drawable.DrawColumn(PrintHelper.fromMM(13), "center", pageItems.Select(a => a.Quantity.DisplayAsNormal()));
-                                    if (isTenant1)
+                                    if (printPrices)
                                     {
                                         drawable.DrawColumn(PrintHelper.fromMM(20), "center", pageItems.Select(a => (a.SalePrice * a.Quantity).DisplayAsMoney()));
                                         drawable.DrawColumn(PrintHelper.fromMM(19), "center", pageItems.Select(a => a.SalePrice.DisplayAsMoney()));
                                         drawable.DrawColumn(PrintHelper.fromMM(24), "center", pageItems.Select(a => (a.DealPrice * a.Quantity).DisplayAsMoney()));
                                     }
                                     // A subtotal for this page's rows only. Below, it is printed
-                                    // next to total2, which covers the whole order.
-                                    var total = pageItems.Sum(a => a.DealPrice * a.Quantity);
+                                    // next to orderTotal, which covers the whole order.
+                                    var pageTotal = pageItems.Sum(a => a.DealPrice * a.Quantity);
                                     // 上区
-                                    var drawable1 = new DrawableArea(g);
-                                    drawable1.ColumnHeight = PrintHelper.fromMM(5);
+                                    var area = new DrawableArea(g);
+                                    area.ColumnHeight = PrintHelper.fromMM(5);
                                     // The header offsets are in drawing units, not millimetres.
                                     // They shift every DrawArea below 20 units to the left and 10
                                     // units down.
-                                    drawable1.PaddingLeft = -20;
-                                    drawable1.PaddingTop = 10;
-                                    drawable1.font = font;
-                                    drawable1.brush = brush;
-                                    drawable1.DebugMode = showPreviewBackground;
-                                    drawable1.DrawArea(PrintHelper.fromMM(184), PrintHelper.fromMM(0), PrintHelper.fromMM(43), "center", string.Format("{0}/{1}", pageIndex, pageCount));
+                                    area.PaddingLeft = -20;
+                                    area.PaddingTop = 10;
+                                    area.font = font;
+                                    area.brush = brush;
+                                    area.DebugMode = debug;
+                                    area.DrawArea(PrintHelper.fromMM(184), PrintHelper.fromMM(0), PrintHelper.fromMM(43), "center", string.Format("{0}/{1}", pageIndex, pageCount));
                                     {
                                         var y1 = PrintHelper.fromMM(9.5f);
-                                        drawable1.DrawArea(PrintHelper.fromMM(32), y1, PrintHelper.fromMM(40), "left", this.Data.GetExtendedValue("客户编码"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(72), y1, PrintHelper.fromMM(80), "left", this.Data.ClientName);
-                                        drawable1.DrawArea(PrintHelper.fromMM(155), y1, PrintHelper.fromMM(40), "left", this.Data.ContactPerson);
+                                        area.DrawArea(PrintHelper.fromMM(32), y1, PrintHelper.fromMM(40), "left", this.Data.GetExtendedValue("客户编码"));
+                                        area.DrawArea(PrintHelper.fromMM(72), y1, PrintHelper.fromMM(80), "left", this.Data.ClientName);
+                                        area.DrawArea(PrintHelper.fromMM(155), y1, PrintHelper.fromMM(40), "left", this.Data.ContactPerson);
                                         var mobile = "";
                                         // A landline is shown only if it is present and is not the
                                         // placeholder "无". In that case both numbers go on two
@@ -1467,44 +1466,44 @@ namespace WindowsPack
                                             && this.Data.ContactPhone != "无")
                                         {
                                             mobile = this.Data.ContactMobilePlain + "\r\n" + this.Data.ContactPhone;
-                                            drawable1.DrawArea(PrintHelper.fromMM(190), PrintHelper.fromMM(6), PrintHelper.fromMM(40), "left", mobile, null, 50);
+                                            area.DrawArea(PrintHelper.fromMM(190), PrintHelper.fromMM(6), PrintHelper.fromMM(40), "left", mobile, null, 50);
                                         }
                                         else
                                         {
                                             mobile = this.Data.ContactMobile;
-                                            drawable1.DrawArea(PrintHelper.fromMM(197), y1, PrintHelper.fromMM(40), "left", mobile);
+                                            area.DrawArea(PrintHelper.fromMM(197), y1, PrintHelper.fromMM(40), "left", mobile);
                                         }
                                         var y2 = PrintHelper.fromMM(14.5f);
-                                        drawable1.DrawArea(PrintHelper.fromMM(32), y2, PrintHelper.fromMM(40), "left", this.Data.PayTypeDisplay);
-                                        drawable1.DrawArea(PrintHelper.fromMM(72), y2, PrintHelper.fromMM(80), "left", this.Data.GetExtendedValue("结算客户"));
+                                        area.DrawArea(PrintHelper.fromMM(32), y2, PrintHelper.fromMM(40), "left", this.Data.PayTypeDisplay);
+                                        area.DrawArea(PrintHelper.fromMM(72), y2, PrintHelper.fromMM(80), "left", this.Data.GetExtendedValue("结算客户"));
                                         // The 30-unit box height gives long addresses room for
                                         // about two wrapped lines.
-                                        drawable1.DrawArea(PrintHelper.fromMM(155), y2, PrintHelper.fromMM(67), "left", this.Data.ReceiveFullAddress, null, 30);
-                                        drawable1.DrawArea(PrintHelper.fromMM(48), PrintHelper.fromMM(102), PrintHelper.fromMM(100), "left", this.Data.SourceRemark, null, 50);
+                                        area.DrawArea(PrintHelper.fromMM(155), y2, PrintHelper.fromMM(67), "left", this.Data.ReceiveFullAddress, null, 30);
+                                        area.DrawArea(PrintHelper.fromMM(48), PrintHelper.fromMM(102), PrintHelper.fromMM(100), "left", this.Data.SourceRemark, null, 50);
                                     }
-                                    if (isTenant1)
+                                    if (printPrices)
                                     {
-                                        var total2 = this.Data.PrintItems.Sum(a => a.DealPrice * a.Quantity);
-                                        drawable1.DrawArea(PrintHelper.fromMM(166), PrintHelper.fromMM(101), PrintHelper.fromMM(30), "center", total2.DisplayAsMoney() + "元");
-                                        drawable1.DrawArea(PrintHelper.fromMM(166), PrintHelper.fromMM(106), PrintHelper.fromMM(30), "center", this.Data.GetExtendedValue("已付定金"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(166), PrintHelper.fromMM(111), PrintHelper.fromMM(30), "center", this.Data.GetExtendedValue("剩余尾款"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(194), PrintHelper.fromMM(104), PrintHelper.fromMM(30), "center", total.DisplayAsMoney() + "元");
+                                        var orderTotal = this.Data.PrintItems.Sum(a => a.DealPrice * a.Quantity);
+                                        area.DrawArea(PrintHelper.fromMM(166), PrintHelper.fromMM(101), PrintHelper.fromMM(30), "center", orderTotal.DisplayAsMoney() + "元");
+                                        area.DrawArea(PrintHelper.fromMM(166), PrintHelper.fromMM(106), PrintHelper.fromMM(30), "center", this.Data.GetExtendedValue("已付定金"));
+                                        area.DrawArea(PrintHelper.fromMM(166), PrintHelper.fromMM(111), PrintHelper.fromMM(30), "center", this.Data.GetExtendedValue("剩余尾款"));
+                                        area.DrawArea(PrintHelper.fromMM(194), PrintHelper.fromMM(104), PrintHelper.fromMM(30), "center", pageTotal.DisplayAsMoney() + "元");
                                     }
                                     {
                                         var y3 = PrintHelper.fromMM(116) + 0;
-                                        drawable1.DrawArea(PrintHelper.fromMM(20), y3, PrintHelper.fromMM(50), "center", this.Data.GetExtendedValue("出货仓库"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(64), y3, PrintHelper.fromMM(40), "center", this.Data.ShippingTypeDisplay);
-                                        drawable1.DrawArea(PrintHelper.fromMM(110), y3, PrintHelper.fromMM(40), "center", this.Data.SourceNo);
+                                        area.DrawArea(PrintHelper.fromMM(20), y3, PrintHelper.fromMM(50), "center", this.Data.GetExtendedValue("出货仓库"));
+                                        area.DrawArea(PrintHelper.fromMM(64), y3, PrintHelper.fromMM(40), "center", this.Data.ShippingTypeDisplay);
+                                        area.DrawArea(PrintHelper.fromMM(110), y3, PrintHelper.fromMM(40), "center", this.Data.SourceNo);
                                         // Prints the total number of item lines on the order, not
                                         // the number on this page.
-                                        drawable1.DrawArea(PrintHelper.fromMM(150), y3, PrintHelper.fromMM(40), "center", this.Data.PrintItems.Count.ToString());
-                                        drawable1.DrawArea(PrintHelper.fromMM(190), y3, PrintHelper.fromMM(40), "center", this.Data.PackageCount.ToString());
+                                        area.DrawArea(PrintHelper.fromMM(150), y3, PrintHelper.fromMM(40), "center", this.Data.PrintItems.Count.ToString());
+                                        area.DrawArea(PrintHelper.fromMM(190), y3, PrintHelper.fromMM(40), "center", this.Data.PackageCount.ToString());
                                         var y4 = PrintHelper.fromMM(123) + 0;
-                                        drawable1.DrawArea(PrintHelper.fromMM(16), y4, PrintHelper.fromMM(50), "left", this.Data.No);
-                                        drawable1.DrawArea(PrintHelper.fromMM(64), y4, PrintHelper.fromMM(40), "center", this.Data.CreationTimeDisplay);
-                                        drawable1.DrawArea(PrintHelper.fromMM(110), y4, PrintHelper.fromMM(40), "center", this.Data.GetExtendedValue("业务部门"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(150), y4, PrintHelper.fromMM(40), "center", this.Data.GetExtendedValue("业务顾问"));
-                                        drawable1.DrawArea(PrintHelper.fromMM(190), y4, PrintHelper.fromMM(40), "center", this.Data.GetExtendedValue("开单"));
+                                        area.DrawArea(PrintHelper.fromMM(16), y4, PrintHelper.fromMM(50), "left", this.Data.No);
+                                        area.DrawArea(PrintHelper.fromMM(64), y4, PrintHelper.fromMM(40), "center", this.Data.CreationTimeDisplay);
+                                        area.DrawArea(PrintHelper.fromMM(110), y4, PrintHelper.fromMM(40), "center", this.Data.GetExtendedValue("业务部门"));
+                                        area.DrawArea(PrintHelper.fromMM(150), y4, PrintHelper.fromMM(40), "center", this.Data.GetExtendedValue("业务顾问"));
+                                        area.DrawArea(PrintHelper.fromMM(190), y4, PrintHelper.fromMM(40), "center", this.Data.GetExtendedValue("开单"));
                                     }
                                 }
                             }
