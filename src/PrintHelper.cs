@@ -474,7 +474,7 @@ namespace WindowsPack
                                                 g.DrawImage(image, rect);
                                             }
                                             // 收件二维码
-                                            using (Image image = qr_logo(no))
+                                            using (Image image = QrCodeImage(no))
                                             {
                                                 g.DrawImage(image, fromMM(mm_middle_left + 20), fromMM(mm_middle_top + 1), fromMM(25), fromMM(25));
                                             }
@@ -742,7 +742,7 @@ namespace WindowsPack
                                             "签收人:\n\n时间:", new Font("宋体", PrintHelper.fromMM(2.4f), FontStyle.Regular), false, textPadding);
                                         // 二维码
                                         drawable.DrawAreaMM(mm_width - 20, 90, 20, 20, null, null, null, true);
-                                        using (Image image = qr_logo(no))
+                                        using (Image image = QrCodeImage(no))
                                         {
                                             // The QR image is 19 mm square, inset 0.4 mm into the
                                             // 20 mm frame drawn above it.
@@ -1031,7 +1031,7 @@ namespace WindowsPack
                                             "内件商品: 化妆品\n\n签收人:\n\n时间:", new Font("宋体", PrintHelper.fromMM(2.2f), FontStyle.Regular), false, textPadding);
                                         // 二维码
                                         drawable.DrawAreaMM(mm_width - 20, 90, 20, 20, null, null, null, true);
-                                        using (Image image = qr_logo(no))
+                                        using (Image image = QrCodeImage(no))
                                         {
                                             // g.DrawImage does not go through DrawableArea, so the
                                             // left/top shift must be added by hand here to keep
@@ -1574,17 +1574,17 @@ namespace WindowsPack
         /// quiet zone. The bitmap is returned to the caller, who owns it; the callers dispose it in
         /// using blocks.
         /// </summary>
-        public static Image qr_logo(string text)
+        public static Image QrCodeImage(string text)
         {
-            var qr = new QrEncoder(Gma.QrCodeNet.Encoding.ErrorCorrectionLevel.M).Encode(text);
-            GraphicsRenderer gRenderer = new GraphicsRenderer(new FixedModuleSize(10, QuietZoneModules.Two), Brushes.Black, Brushes.White);
-            var sSize = gRenderer.SizeCalculator.GetSize(qr.Matrix.Width);
-            Bitmap b = new Bitmap(sSize.CodeWidth, sSize.CodeWidth);
-            using (Graphics g = Graphics.FromImage(b))
+            var qr = new QrEncoder(ErrorCorrectionLevel.M).Encode(text);
+            GraphicsRenderer renderer = new GraphicsRenderer(new FixedModuleSize(10, QuietZoneModules.Two), Brushes.Black, Brushes.White);
+            var size = renderer.SizeCalculator.GetSize(qr.Matrix.Width);
+            Bitmap bitmap = new Bitmap(size.CodeWidth, size.CodeWidth);
+            using (Graphics g = Graphics.FromImage(bitmap))
             {
-                gRenderer.Draw(g, qr.Matrix);
+                renderer.Draw(g, qr.Matrix);
             }
-            return b;
+            return bitmap;
         }
 
         /// <summary>
@@ -1596,47 +1596,40 @@ namespace WindowsPack
         /// </summary>
         public static string MoneyToChinese(decimal money)
         {
-            string result = null;
-            bool neg = false;
-            string amountsign = money.DisplayAsMoney();
+            bool negative = false;
+            string amountText = money.DisplayAsMoney();
             // A leading minus sign is removed here and added back as 负 at the end, so the digit
             // walk only ever sees digits and one '.'.
-            if (amountsign.Trim().Substring(0, 1) == "-")
+            if (amountText.Trim().Substring(0, 1) == "-")
             {
-                amountsign = amountsign.Trim().Remove(0, 1);
-                neg = true;
+                amountText = amountText.Trim().Remove(0, 1);
+                negative = true;
             }
-            String capital = null;
-            String unit = null;
-            String curchar = null;
-            int zeroflag = 0;
+            string unit = null;
 
             // Re-rounds to two places and rebuilds the text, so only digits and '.' reach the
             // switch below. An amount with no fraction gets ".00", and one with a single decimal
             // gets a trailing "0". For example, "12" becomes "12.00" and "3.5" becomes "3.50".
-            amountsign = Math.Round(double.Parse(amountsign), 2).ToString();
-            if (amountsign.IndexOf(".") > 0)
+            amountText = Math.Round(double.Parse(amountText), 2).ToString();
+            if (amountText.IndexOf(".") > 0)
             {
-                if (amountsign.IndexOf(".") == amountsign.Length - 2)
+                if (amountText.IndexOf(".") == amountText.Length - 2)
                 {
-                    amountsign = amountsign + "0";
+                    amountText = amountText + "0";
                 }
             }
             else
             {
-                amountsign = amountsign + ".00";
+                amountText = amountText + ".00";
             }
 
-            capital = amountsign;
-            // zeroflag is set but no shown line reads it.
-            zeroflag = 1;
-            var sbChines = new StringBuilder();
-            var strLength = capital.Length;
+            var chinese = new StringBuilder();
+            var strLength = amountText.Length;
             for (int i = 1; i <= strLength; i++)
             {
                 // For a digit or '.', unit is reset here. The per-position suffix in the next
                 // switch is then appended to it.
-                switch (capital.Substring(strLength - i, 1))
+                switch (amountText.Substring(strLength - i, 1))
                 {
                     case ".":
                         unit = "圆";
@@ -1730,66 +1723,64 @@ namespace WindowsPack
                 }
                 // Each piece is inserted at the front, so the string is built left to right in
                 // reading order, even though the loop runs from the cents upward.
-                sbChines.Insert(0, unit);
+                chinese.Insert(0, unit);
             }
             // The order of the replacements below matters. Zero-place units collapse first, then
             // runs of 零, and only then the 角/分 endings and the 亿/万/圆 joints. For example, "零角零分"
             // must become 整 before "零分" is handled, or a whole-yuan amount would end in 零角整.
-            var chines2 = sbChines.ToString();
-            chines2 = chines2.Replace("零拾", "零");
-            chines2 = chines2.Replace("零佰", "零");
-            chines2 = chines2.Replace("零仟", "零");
+            var text = chinese.ToString();
+            text = text.Replace("零拾", "零");
+            text = text.Replace("零佰", "零");
+            text = text.Replace("零仟", "零");
             // Collapses the 零 runs left by skipped places. For example, 壹仟零佰零拾伍 becomes 壹仟零零伍 and
             // then 壹仟零伍.
-            chines2 = chines2.Replace("零零零", "零");
-            chines2 = chines2.Replace("零零", "零");
-            chines2 = chines2.Replace("零角零分", "整");
-            chines2 = chines2.Replace("零分", "整");
-            chines2 = chines2.Replace("零角", "零");
+            text = text.Replace("零零零", "零");
+            text = text.Replace("零零", "零");
+            text = text.Replace("零角零分", "整");
+            text = text.Replace("零分", "整");
+            text = text.Replace("零角", "零");
             // These rewrites keep 亿, 万 and 圆 when the digits before them are zero. For example,
             // 100000000.00 keeps 壹亿圆 instead of losing the unit words.
-            chines2 = chines2.Replace("零亿零万零圆", "亿圆");
-            chines2 = chines2.Replace("亿零万零圆", "亿圆");
-            chines2 = chines2.Replace("零亿零万", "亿");
-            chines2 = chines2.Replace("零万零圆", "万圆");
-            chines2 = chines2.Replace("零亿", "亿");
-            chines2 = chines2.Replace("零万", "万");
-            chines2 = chines2.Replace("零圆", "圆");
+            text = text.Replace("零亿零万零圆", "亿圆");
+            text = text.Replace("亿零万零圆", "亿圆");
+            text = text.Replace("零亿零万", "亿");
+            text = text.Replace("零万零圆", "万圆");
+            text = text.Replace("零亿", "亿");
+            text = text.Replace("零万", "万");
+            text = text.Replace("零圆", "圆");
             // A last pass, because the 亿/万/圆 rewrites above can leave new adjacent 零 pairs.
-            chines2 = chines2.Replace("零零", "零");
+            text = text.Replace("零零", "零");
 
             // 对壹圆以下的金额的处理
-            if (chines2.Substring(0, 1) == "圆")
+            if (text.Substring(0, 1) == "圆")
             {
-                chines2 = chines2.Substring(1, chines2.Length - 1);
+                text = text.Substring(1, text.Length - 1);
             }
-            if (chines2.Substring(0, 1) == "零")
+            if (text.Substring(0, 1) == "零")
             {
-                chines2 = chines2.Substring(1, chines2.Length - 1);
+                text = text.Substring(1, text.Length - 1);
             }
-            if (chines2.Substring(0, 1) == "角")
+            if (text.Substring(0, 1) == "角")
             {
-                chines2 = chines2.Substring(1, chines2.Length - 1);
+                text = text.Substring(1, text.Length - 1);
             }
-            if (chines2.Substring(0, 1) == "分")
+            if (text.Substring(0, 1) == "分")
             {
-                chines2 = chines2.Substring(1, chines2.Length - 1);
+                text = text.Substring(1, text.Length - 1);
             }
             // A zero amount reduces to just 整 at this point ("0.00" becomes 零圆零角零分, then 零圆整, then
             // 圆整, then 整), so it is replaced with the full text 零圆整.
-            if (chines2.Substring(0, 1) == "整")
+            if (text.Substring(0, 1) == "整")
             {
-                chines2 = "零圆整";
+                text = "零圆整";
             }
-            result = chines2;
-
             // The sign is applied after all clean-up, so the replacements never see 负.
-            if (neg)
+            if (negative)
             {
-                return "负" + result;
+                return "负" + text;
             }
 
-            return result;
+            return text;
         }
     }
 }
