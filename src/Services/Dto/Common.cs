@@ -121,7 +121,7 @@ namespace WindowsPack.Services.Dto
         /// </summary>
         public string ShippingTypeDisplay { get; set; }
         /// <summary>
-        /// 来源单号
+        /// 源单备注
         /// </summary>
         public string SourceRemark { get; set; }
         /// <summary>
@@ -209,7 +209,7 @@ namespace WindowsPack.Services.Dto
         /// </summary>
         public List<PickInfoItem> Items { get; set; }
         /// <summary>
-        /// 商品明细
+        /// 打印商品明细
         /// </summary>
         public List<PickInfoItem> PrintItems { get; set; }
         /// <summary>
@@ -333,7 +333,7 @@ namespace WindowsPack.Services.Dto
     public class PickPackage : IData
     {
         /// <summary>
-        /// 主表ID
+        /// 包裹ID
         /// </summary>
         public Guid Id { get; set; }
         /// <summary>
