@@ -50,13 +50,10 @@ namespace WindowsPack.UserControls
                 var parentForm = this.FindForm() as PackForm;
                 if (parentForm != null)
                 {
-                    if (parentForm.btnSearch.Tag is string)
+                    search = parentForm.btnSearch.Tag as string;
+                    searchNo = parentForm.btnSearchNo.Tag as string;
+                    if (searchNo != null)
                     {
-                        search = (string)parentForm.btnSearch.Tag;
-                    }
-                    if (parentForm.btnSearchNo.Tag is string)
-                    {
-                        searchNo = (string)parentForm.btnSearchNo.Tag;
                         // The order number is cleared once read, so it filters only this fetch;
                         // later page changes and refreshes use the text search alone.
                         parentForm.btnSearchNo.Tag = null;
